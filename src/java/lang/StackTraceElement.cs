@@ -1,0 +1,125 @@
+namespace java.lang {
+    using System;
+    using global::Caffeine.Jni;
+    
+    /// <summary>
+    /// Read-only view of a Java stack frame; every getter queries the Java object on each call,
+    /// nothing is cached.
+    /// </summary>
+    public sealed class StackTraceElement : global::java.lang.Object, global::java.io.Serializable {
+        new private static readonly JClass clazz;
+        
+        private static readonly JMethod getClassName_mid0;
+        
+        private static readonly JMethod getFileName_mid1;
+        
+        private static readonly JMethod getLineNumber_mid2;
+        
+        private static readonly JMethod getMethodName_mid3;
+        
+        private static readonly JMethod isNativeMethod_mid4;
+        
+        private static readonly JMethod hashCode_mid5;
+        
+        private static readonly JMethod equals_mid6;
+        
+        private static readonly JMethod toString_mid7;
+        
+        static StackTraceElement() {
+            clazz = JClass.ForName("java/lang/StackTraceElement");
+            getClassName_mid0 = clazz.GetMethod("getClassName", "()Ljava/lang/String;");
+            getFileName_mid1 = clazz.GetMethod("getFileName", "()Ljava/lang/String;");
+            getLineNumber_mid2 = clazz.GetMethod("getLineNumber", "()I");
+            getMethodName_mid3 = clazz.GetMethod("getMethodName", "()Ljava/lang/String;");
+            isNativeMethod_mid4 = clazz.GetMethod("isNativeMethod", "()Z");
+            hashCode_mid5 = clazz.GetMethod("hashCode", "()I");
+            equals_mid6 = clazz.GetMethod("equals", "(Ljava/lang/Object;)Z");
+            toString_mid7 = clazz.GetMethod("toString", "()Ljava/lang/String;");
+        }
+        
+        /// <summary>
+        /// No public Java constructor is bound; instances normally come from wrapping existing
+        /// frames.
+        /// </summary>
+        protected StackTraceElement(JConstructor ctr, params object[] args) : 
+                base(ctr, args) {
+        }
+        
+        public StackTraceElement(JObject other) : 
+                base(other) {
+        }
+        
+        new public static JClass JClass {
+            get {
+                return clazz;
+            }
+        }
+        
+        /// <summary>
+        /// The result is always wrapped; a Java null is not turned into a C# null here.
+        /// </summary>
+        public global::java.lang.String getClassName() {
+            global::java.lang.String __dummyLocal0;
+            __dummyLocal0 = new global::java.lang.String(getClassName_mid0.CallObject(this));
+            return __dummyLocal0;
+        }
+        
+        /// <summary>
+        /// Java returns null when the file is unknown, and that result is still wrapped.
+        /// </summary>
+        public global::java.lang.String getFileName() {
+            global::java.lang.String __dummyLocal0;
+            __dummyLocal0 = new global::java.lang.String(getFileName_mid1.CallObject(this));
+            return __dummyLocal0;
+        }
+        
+        /// <summary>
+        /// Java uses a negative value when the line is unavailable and -2 for native methods.
+        /// </summary>
+        public int getLineNumber() {
+            int __dummyLocal0;
+            __dummyLocal0 = getLineNumber_mid2.CallInt(this);
+            return __dummyLocal0;
+        }
+        
+        public global::java.lang.String getMethodName() {
+            global::java.lang.String __dummyLocal0;
+            __dummyLocal0 = new global::java.lang.String(getMethodName_mid3.CallObject(this));
+            return __dummyLocal0;
+        }
+        
+        public bool isNativeMethod() {
+            bool __dummyLocal0;
+            __dummyLocal0 = isNativeMethod_mid4.CallBoolean(this);
+            return __dummyLocal0;
+        }
+        
+        /// <summary>
+        /// Overrides the base to use the Java hashCode, so hashes agree with equals below.
+        /// </summary>
+        public override int hashCode() {
+            int __dummyLocal0;
+            __dummyLocal0 = hashCode_mid5.CallInt(this);
+            return __dummyLocal0;
+        }
+        
+        /// <summary>
+        /// Equality is decided by the Java object; arg0 is passed as a Java reference.
+        /// </summary>
+        public override bool equals(global::java.lang.Object arg0) {
+            bool __dummyLocal0;
+            __dummyLocal0 = equals_mid6.CallBoolean(this, new object[] {
+                        arg0});
+            return __dummyLocal0;
+        }
+        
+        /// <summary>
+        /// Uses Java's formatting of the frame, e.g. class.method(File.java:42).
+        /// </summary>
+        public override global::java.lang.String toString() {
+            global::java.lang.String __dummyLocal0;
+            __dummyLocal0 = new global::java.lang.String(toString_mid7.CallObject(this));
+            return __dummyLocal0;
+        }
+    }
+}

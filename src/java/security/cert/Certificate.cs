@@ -1,0 +1,195 @@
+namespace java.security.cert
+{
+	using java.lang;
+	using JArray = Caffeine.Jni.JArray;
+	using JByteArray = Caffeine.Jni.JByteArray;
+	using JClass = Caffeine.Jni.JClass;
+	using JConstructor = Caffeine.Jni.JConstructor;
+	using JMethod = Caffeine.Jni.JMethod;
+	using JObject = Caffeine.Jni.JObject;
+
+	/// <summary>
+	/// Wraps java.security.cert.Certificate; the abstract members are forwarded by
+	/// CertificateJNIImpl.
+	/// </summary>
+	public abstract class Certificate : Object, java.io.Serializable
+	{
+		protected class CertificateRep : Object, java.io.Serializable
+		{
+			private static readonly JClass clazz;
+			static CertificateRep()
+			{
+				// The nested Java class is named with a dollar sign, as the JVM does for inner
+				// classes.
+				clazz = JClass.ForName("java/security/cert/Certificate$CertificateRep");
+			}
+			
+			protected CertificateRep(JConstructor ctr, params object[] args) : base(ctr, args)
+			{
+			}
+			
+			public CertificateRep(JObject other) : base(other)
+			{
+			}
+			
+			public static JClass JClass
+			{
+				get
+				{
+					return clazz;
+				}
+			}
+		}
+		
+		private static readonly JClass clazz;
+		static Certificate()
+		{        
+			clazz = JClass.ForName("java/security/cert/Certificate");
+			getType_mid0 = clazz.GetMethod("getType", "()Ljava/lang/String;");
+			verify_mid1 = clazz.GetMethod("verify", "(Ljava/security/PublicKey;)V");
+			// Two verify overloads exist, told apart only by their JNI signatures; the second one
+			// also takes a provider name string.
+			verify_mid2 = clazz.GetMethod("verify", "(Ljava/security/PublicKey;Ljava/lang/String;)V");
+			getEncoded_mid3 = clazz.GetMethod("getEncoded", "()[B");
+			getPublicKey_mid4 = clazz.GetMethod("getPublicKey", "()Ljava/security/PublicKey;");
+			hashCode_mid5 = clazz.GetMethod("hashCode", "()I");
+			equals_mid6 = clazz.GetMethod("equals", "(Ljava/lang/Object;)Z");
+			toString_mid7 = clazz.GetMethod("toString", "()Ljava/lang/String;");
+		}
+		
+		protected Certificate(JConstructor ctr, params object[] args) : base(ctr, args)
+		{
+		}
+		
+		public Certificate(JObject other) : base(other)
+		{
+		}
+		
+		public static JClass JClass
+		{
+			get
+			{
+				return clazz;
+			}
+		}
+		
+		private static readonly JMethod getType_mid0;
+		
+		private static readonly JMethod verify_mid1;
+
+		private static readonly JMethod verify_mid2;
+		
+		private static readonly JMethod getEncoded_mid3;
+		
+		private static readonly JMethod getPublicKey_mid4;
+		
+		private static readonly JMethod hashCode_mid5;
+		
+		private static readonly JMethod equals_mid6;
+		
+		private static readonly JMethod toString_mid7;
+		
+		public String getType()
+		{			
+			String result = new String(getType_mid0.CallObject(this));
+			return result;
+		}
+		
+		/// <summary>
+		/// Returns normally when the signature checks out; Java throws when it does not, and that
+		/// surfaces through the bridge.
+		/// </summary>
+		public abstract void verify(java.security.PublicKey arg0);
+		
+		public abstract void verify(java.security.PublicKey arg0, String arg1);
+		
+		public abstract byte[] getEncoded();
+		
+		public abstract java.security.PublicKey getPublicKey();
+		
+		public override int hashCode()
+		{			
+			int result = hashCode_mid5.CallInt(this);
+			return result;
+		}
+		
+		public override bool equals(Object arg0)
+		{			
+			bool result = equals_mid6.CallBoolean(this, arg0);
+			return result;
+		}
+		
+		/// <summary>
+		/// Kept abstract so that each concrete wrapper chooses how to render the certificate;
+		/// CertificateJNIImpl forwards to Java.
+		/// </summary>
+		public abstract override String toString();
+	}
+
+	/// <summary>
+	/// Concrete wrapper for certificates returned from Java.
+	/// </summary>
+	public sealed class CertificateJNIImpl : Certificate
+	{
+		private static readonly JClass clazz;
+		
+		static CertificateJNIImpl()
+		{
+			clazz = JClass.ForName("java/security/cert/Certificate");
+			verify_mid1 = clazz.GetMethod("verify", "(Ljava/security/PublicKey;)V");
+			verify_mid2 = clazz.GetMethod("verify", "(Ljava/security/PublicKey;Ljava/lang/String;)V");
+			getEncoded_mid3 = clazz.GetMethod("getEncoded", "()[B");
+			getPublicKey_mid4 = clazz.GetMethod("getPublicKey", "()Ljava/security/PublicKey;");
+			toString_mid7 = clazz.GetMethod("toString", "()Ljava/lang/String;");
+		}
+
+		public CertificateJNIImpl(JObject other) : base(other)
+		{
+		}
+		
+		private static readonly JMethod verify_mid1;
+
+		private static readonly JMethod verify_mid2;
+		
+		private static readonly JMethod getEncoded_mid3;
+		
+		private static readonly JMethod getPublicKey_mid4;
+		
+		private static readonly JMethod toString_mid7;
+	
+		public override void verify(java.security.PublicKey arg0)
+		{			
+			verify_mid1.CallVoid(this, arg0);
+		}
+	
+		public override void verify(java.security.PublicKey arg0, String arg1)
+		{			
+			verify_mid2.CallVoid(this, arg0, arg1);
+		}
+	
+		public override byte[] getEncoded()
+		{			
+			// Copies the encoded form into a new .NET byte[], so callers may change it without
+			// touching the certificate.
+			JObject jret_0 = getEncoded_mid3.CallObject(this);
+			JByteArray clone_0 = new JByteArray(jret_0);
+			byte[] _0;
+			_0 = (byte[])((JArray)clone_0).Elements;
+			return _0;
+		}
+	
+		public override java.security.PublicKey getPublicKey()
+		{			
+			// Wraps the returned key in PublicKeyJNIImpl, so it can be passed straight back to
+			// verify.
+			java.security.PublicKey result = new java.security.PublicKeyJNIImpl(getPublicKey_mid4.CallObject(this));
+			return result;
+		}
+	
+		public override String toString()
+		{			
+			String result = new String(toString_mid7.CallObject(this));
+			return result;
+		}		
+	}
+}
