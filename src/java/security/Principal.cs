@@ -7,7 +7,7 @@ namespace java.security
 
 	/// <summary>
 	/// Mirrors java.security.Principal; values returned from Java implement it through
-	/// PrincipalJNIImpl.
+	/// PrincipalJNIImpl. Redeclares the Object members so they form part of the interface contract.
 	/// </summary>
 	public interface Principal
 	{

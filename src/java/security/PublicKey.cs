@@ -9,8 +9,9 @@ namespace java.security
 
 	/// <summary>
 	/// Mirrors java.security.PublicKey; keys returned from Java are wrapped in PublicKeyJNIImpl.
+	/// Repeats the Key members so the interface stands alone when read.
 	/// </summary>
-	public interface PublicKey : Key
+	public interface PublicKey : Key, java.io.Serializable
 	{
 		String getAlgorithm();
 		

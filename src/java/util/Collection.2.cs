@@ -6,7 +6,7 @@ namespace java.util{
 /// The bool results of add, remove and the bulk operations report whether the collection changed.
 /// toArray with an argument uses that array's runtime type for the result.
 /// </summary>
-public interface Collection{
+public partial interface Collection{
 int hashCode();
 bool equals(java.lang.Object arg0);
 bool add(java.lang.Object arg0);

@@ -9,10 +9,10 @@ namespace java.util
 
 
 	/// <summary>
-	/// Empty marker interface; the collection operations are only reachable on the concrete
-	/// CollectionJNIImpl type.
+	/// Mirrors java.util.Collection; its members are declared in Collection.2.cs and values
+	/// returned from Java implement it through CollectionJNIImpl.
 	/// </summary>
-	public interface Collection
+	public partial interface Collection
 	{
 	}
 

@@ -7,6 +7,7 @@ namespace java.util
 	
 	/// <summary>
 	/// Mirrors java.util.Comparator, with only the two methods that this interface declares.
+	/// compare returns negative, zero or positive; equals compares comparators, not elements.
 	/// </summary>
 	public interface Comparator
 	{
