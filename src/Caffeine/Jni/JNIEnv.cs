@@ -229,7 +229,8 @@ namespace Caffeine.Jni
 
         internal char CallChar(int index, IntPtr obj, IntPtr id, IntPtr args)
         {
-            return ((delegate* unmanaged<IntPtr, IntPtr, IntPtr, IntPtr, char>)Fn(index))(env, obj, id, args);
+            // jchar is returned as ushort: a char return would be marshalled as ANSI text.
+            return (char)((delegate* unmanaged<IntPtr, IntPtr, IntPtr, IntPtr, ushort>)Fn(index))(env, obj, id, args);
         }
 
         internal short CallShort(int index, IntPtr obj, IntPtr id, IntPtr args)
