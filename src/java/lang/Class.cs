@@ -130,9 +130,8 @@ public sealed class Class : Object, java.io.Serializable
 
     public java.lang.reflect.Constructor getConstructor(Class[] arg0)
     {
-        // The Class[] is passed as object[] so it reaches the varargs call as the argument list
-        // itself, not as a single array argument; an empty array therefore passes no arguments.
-        java.lang.reflect.Constructor __ret = new java.lang.reflect.Constructor(getConstructor_mid9.CallObject(this, (object[])arg0));
+        // The Class[] is wrapped in an explicit object[] so it reaches Java as one array argument.
+        java.lang.reflect.Constructor __ret = new java.lang.reflect.Constructor(getConstructor_mid9.CallObject(this, new object[] { arg0 }));
         return __ret;
     }
 
@@ -154,7 +153,7 @@ public sealed class Class : Object, java.io.Serializable
 
     public java.lang.reflect.Constructor getDeclaredConstructor(Class[] arg0)
     {
-        java.lang.reflect.Constructor __ret = new java.lang.reflect.Constructor(getDeclaredConstructor_mid12.CallObject(this, (object[])arg0));
+        java.lang.reflect.Constructor __ret = new java.lang.reflect.Constructor(getDeclaredConstructor_mid12.CallObject(this, new object[] { arg0 }));
         return __ret;
     }
 
@@ -182,8 +181,7 @@ public sealed class Class : Object, java.io.Serializable
 
     public java.lang.reflect.Method getDeclaredMethod(String arg0, Class[] arg1)
     {
-        // Here the Class[] is passed as one argument after the name, unlike getConstructor, which
-        // spreads it.
+        // Here the Class[] is passed as one argument after the name, as in getConstructor.
         java.lang.reflect.Method __ret = new java.lang.reflect.Method(getDeclaredMethod_mid16.CallObject(this, arg0, arg1));
         return __ret;
     }

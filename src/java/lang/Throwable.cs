@@ -156,9 +156,9 @@ namespace java.lang
         public virtual void setStackTrace(java.lang.StackTraceElement[] arg0)
         {
 
-            // The C# array is handed directly to the bridge as the argument for the Java array
-            // parameter.
-            setStackTrace_mid9.CallVoid(this, arg0);
+            // The C# array is wrapped in an explicit object[] so the bridge passes it as the one
+            // Java array parameter.
+            setStackTrace_mid9.CallVoid(this, new object[] { arg0 });
         }
 
         private static readonly JMethod toString_mid10;

@@ -151,7 +151,7 @@ public virtual java.lang.Object getContent(){
 }
 
 public virtual java.lang.Object getContent(java.lang.Class[] arg0){
-	java.lang.Object __return_val = (java.lang.Object) new java.lang.Object(getContent_mid3.CallObject(this, arg0));
+	java.lang.Object __return_val = (java.lang.Object) new java.lang.Object(getContent_mid3.CallObject(this, new object[] { arg0 }));
 	return __return_val;
 }
 

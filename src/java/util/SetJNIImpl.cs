@@ -107,7 +107,7 @@ namespace java.util {
         /// no-argument overload.
         /// </summary>
         public Object[] toArray(Object[] arg0) {
-            JObject __returned_object = toArray_mid7.CallObject(this, arg0);
+            JObject __returned_object = toArray_mid7.CallObject(this, new object[] { arg0 });
             JObjectArray __returned_array = new JObjectArray(__returned_object);
             Object[] __return_val = (Object[])__returned_array.Elements;
             return __return_val;

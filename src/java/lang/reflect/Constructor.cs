@@ -46,7 +46,7 @@ namespace java.lang.reflect
 
         public Object newInstance(Object[] arg0)
         {
-            return new Object(newInstance_mid4.CallObject(this, arg0 as object[]));
+            return new Object(newInstance_mid4.CallObject(this, new object[] { arg0 }));
         }
 
         public Class[] getExceptionTypes()
