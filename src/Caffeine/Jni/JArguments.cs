@@ -43,6 +43,7 @@ namespace Caffeine.Jni
                 throw new ArgumentException("The Java method takes " + parameters.Length + " arguments, not " + args.Length + ".");
             }
             JNIEnv env = JNIEnv.Current;
+            // One spare jvalue, so that a call without arguments still passes a valid pointer.
             long[] values = new long[args.Length + 1];
             IntPtr[] arrays = new IntPtr[args.Length];
             try
