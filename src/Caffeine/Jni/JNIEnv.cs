@@ -7,7 +7,7 @@ namespace Caffeine.Jni
     /// <summary>
     /// The JNI environment of one thread. The JVM is loaded from $JAVA_HOME/lib/server/libjvm.so
     /// (or from the JDK of the java found on PATH) and created once per process, on first use; it
-    /// is never destroyed. Each thread that calls is attached as a daemon and keeps its own
+    /// is never destroyed. Each other thread that calls is attached as a daemon and keeps its own
     /// environment. The members are the JNI functions of the function table, by their index.
     /// </summary>
     public sealed unsafe class JNIEnv
