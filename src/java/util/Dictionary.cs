@@ -9,8 +9,9 @@ namespace java.util {
     static Dictionary() {}
     
     /// <summary>
-    /// Runs the no-argument Java constructor. Abstract classes can't be instantiated in Java, so
-    /// this only makes sense as the base step of a concrete subclass.
+    /// Runs the no-argument Java constructor on java.util.Dictionary itself. Abstract classes can't
+    /// be instantiated in Java, so this throws a JavaException (InstantiationException), also as the
+    /// base step of a .NET subclass; concrete wrappers such as Hashtable pass their own constructor.
     /// </summary>
     public Dictionary() : base(ctor0) {}
     protected Dictionary(JConstructor ctr, params object[] args) :
