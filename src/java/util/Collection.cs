@@ -9,7 +9,7 @@ namespace java.util
 
 
 	/// <summary>
-	/// Mirrors java.util.Collection; its members are declared in Collection.2.cs and values
+	/// Mirrors java.util.Collection; its members are declared in Collection.Members.cs and values
 	/// returned from Java implement it through CollectionJNIImpl.
 	/// </summary>
 	public partial interface Collection
