@@ -261,9 +261,7 @@ namespace java.io {
         /// rather than throwing.
         /// </summary>
         public virtual bool checkError() {
-            bool __dummyLocal0;
-            __dummyLocal0 = checkError_mid19.CallBoolean(this);
-            return __dummyLocal0;
+            return checkError_mid19.CallBoolean(this);
         }
         
         /// <summary>

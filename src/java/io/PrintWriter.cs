@@ -268,9 +268,7 @@ namespace java.io {
         /// Java's checkError also flushes the writer before reading the error flag.
         /// </summary>
         public virtual bool checkError() {
-            bool __dummyLocal0;
-            __dummyLocal0 = checkError_mid19.CallBoolean(this);
-            return __dummyLocal0;
+            return checkError_mid19.CallBoolean(this);
         }
         
         /// <summary>

@@ -59,67 +59,51 @@ namespace java.lang {
         /// The result is always wrapped; a Java null is not turned into a C# null here.
         /// </summary>
         public global::java.lang.String getClassName() {
-            global::java.lang.String __dummyLocal0;
-            __dummyLocal0 = new global::java.lang.String(getClassName_mid0.CallObject(this));
-            return __dummyLocal0;
+            return new global::java.lang.String(getClassName_mid0.CallObject(this));
         }
         
         /// <summary>
         /// Java returns null when the file is unknown, and that result is still wrapped.
         /// </summary>
         public global::java.lang.String getFileName() {
-            global::java.lang.String __dummyLocal0;
-            __dummyLocal0 = new global::java.lang.String(getFileName_mid1.CallObject(this));
-            return __dummyLocal0;
+            return new global::java.lang.String(getFileName_mid1.CallObject(this));
         }
         
         /// <summary>
         /// Java uses a negative value when the line is unavailable and -2 for native methods.
         /// </summary>
         public int getLineNumber() {
-            int __dummyLocal0;
-            __dummyLocal0 = getLineNumber_mid2.CallInt(this);
-            return __dummyLocal0;
+            return getLineNumber_mid2.CallInt(this);
         }
         
         public global::java.lang.String getMethodName() {
-            global::java.lang.String __dummyLocal0;
-            __dummyLocal0 = new global::java.lang.String(getMethodName_mid3.CallObject(this));
-            return __dummyLocal0;
+            return new global::java.lang.String(getMethodName_mid3.CallObject(this));
         }
         
         public bool isNativeMethod() {
-            bool __dummyLocal0;
-            __dummyLocal0 = isNativeMethod_mid4.CallBoolean(this);
-            return __dummyLocal0;
+            return isNativeMethod_mid4.CallBoolean(this);
         }
         
         /// <summary>
         /// Overrides the base to use the Java hashCode, so hashes agree with equals below.
         /// </summary>
         public override int hashCode() {
-            int __dummyLocal0;
-            __dummyLocal0 = hashCode_mid5.CallInt(this);
-            return __dummyLocal0;
+            return hashCode_mid5.CallInt(this);
         }
         
         /// <summary>
         /// Equality is decided by the Java object; arg0 is passed as a Java reference.
         /// </summary>
         public override bool equals(global::java.lang.Object arg0) {
-            bool __dummyLocal0;
-            __dummyLocal0 = equals_mid6.CallBoolean(this, new object[] {
+            return equals_mid6.CallBoolean(this, new object[] {
                         arg0});
-            return __dummyLocal0;
         }
         
         /// <summary>
         /// Uses Java's formatting of the frame, e.g. class.method(File.java:42).
         /// </summary>
         public override global::java.lang.String toString() {
-            global::java.lang.String __dummyLocal0;
-            __dummyLocal0 = new global::java.lang.String(toString_mid7.CallObject(this));
-            return __dummyLocal0;
+            return new global::java.lang.String(toString_mid7.CallObject(this));
         }
     }
 }
