@@ -134,30 +134,25 @@ public URLConnection(JObject other) : base(other) {}
 public virtual java.net.URL getURL(){
 	// The returned reference is always wrapped in a new proxy, even when the same Java object was
 	// wrapped before.
-	java.net.URL __return_val = (java.net.URL) new java.net.URL(getURL_mid0.CallObject(this));
-	return __return_val;
+	return new java.net.URL(getURL_mid0.CallObject(this));
 }
 
 public virtual java.security.Permission getPermission(){
 	// Permission is abstract here, so the concrete JNIImpl proxy is used for the wrapped
 	// reference.
-	java.security.Permission __return_val = (java.security.Permission) new java.security.PermissionJNIImpl(getPermission_mid1.CallObject(this));
-	return __return_val;
+	return new java.security.PermissionJNIImpl(getPermission_mid1.CallObject(this));
 }
 
 public virtual java.lang.Object getContent(){
-	java.lang.Object __return_val = (java.lang.Object) new java.lang.Object(getContent_mid2.CallObject(this));
-	return __return_val;
+	return new java.lang.Object(getContent_mid2.CallObject(this));
 }
 
 public virtual java.lang.Object getContent(java.lang.Class[] arg0){
-	java.lang.Object __return_val = (java.lang.Object) new java.lang.Object(getContent_mid3.CallObject(this, new object[] { arg0 }));
-	return __return_val;
+	return new java.lang.Object(getContent_mid3.CallObject(this, new object[] { arg0 }));
 }
 
 public virtual java.io.InputStream getInputStream(){
-	java.io.InputStream __return_val = (java.io.InputStream) new java.io.InputStreamJNIImpl(getInputStream_mid4.CallObject(this));
-	return __return_val;
+	return new java.io.InputStreamJNIImpl(getInputStream_mid4.CallObject(this));
 }
 
 /// <summary>
@@ -171,51 +166,42 @@ public virtual void setRequestProperty(java.lang.String arg0, java.lang.String a
 }
 
 public virtual long getDate(){
-	long __return_val = getDate_mid7.CallLong(this);
-	return __return_val;
+	return getDate_mid7.CallLong(this);
 }
 
 public virtual int getContentLength(){
-	int __return_val = getContentLength_mid8.CallInt(this);
-	return __return_val;
+	return getContentLength_mid8.CallInt(this);
 }
 
 public static java.net.FileNameMap getFileNameMap(){
 	// Static call: the null JObject target selects a class-level invocation.
-	java.net.FileNameMap __return_val = (java.net.FileNameMap) new java.net.FileNameMapJNIImpl(getFileNameMap_mid9.CallObject((JObject) null));
-	return __return_val;
+	return new java.net.FileNameMapJNIImpl(getFileNameMap_mid9.CallObject(null));
 }
 
 public virtual java.lang.String getHeaderField(int arg0){
 	// A Java null result is still passed to the String wrapper constructor rather than returned as
 	// a managed null.
-	java.lang.String __return_val = (java.lang.String) new java.lang.String(getHeaderField_mid10.CallObject(this, arg0));
-	return __return_val;
+	return new java.lang.String(getHeaderField_mid10.CallObject(this, arg0));
 }
 
 public virtual java.lang.String getHeaderField(java.lang.String arg0){
-	java.lang.String __return_val = (java.lang.String) new java.lang.String(getHeaderField_mid11.CallObject(this, arg0));
-	return __return_val;
+	return new java.lang.String(getHeaderField_mid11.CallObject(this, arg0));
 }
 
 public virtual java.lang.String getHeaderFieldKey(int arg0){
-	java.lang.String __return_val = (java.lang.String) new java.lang.String(getHeaderFieldKey_mid12.CallObject(this, arg0));
-	return __return_val;
+	return new java.lang.String(getHeaderFieldKey_mid12.CallObject(this, arg0));
 }
 
 public virtual java.lang.String getContentType(){
-	java.lang.String __return_val = (java.lang.String) new java.lang.String(getContentType_mid13.CallObject(this));
-	return __return_val;
+	return new java.lang.String(getContentType_mid13.CallObject(this));
 }
 
 public static java.lang.String guessContentTypeFromName(java.lang.String arg0){
-	java.lang.String __return_val = (java.lang.String) new java.lang.String(guessContentTypeFromName_mid14.CallObject((JObject) null, arg0));
-	return __return_val;
+	return new java.lang.String(guessContentTypeFromName_mid14.CallObject(null, arg0));
 }
 
 public static java.lang.String guessContentTypeFromStream(java.io.InputStream arg0){
-	java.lang.String __return_val = (java.lang.String) new java.lang.String(guessContentTypeFromStream_mid15.CallObject((JObject) null, arg0));
-	return __return_val;
+	return new java.lang.String(guessContentTypeFromStream_mid15.CallObject(null, arg0));
 }
 
 public virtual void addRequestProperty(java.lang.String arg0, java.lang.String arg1){
@@ -223,95 +209,78 @@ public virtual void addRequestProperty(java.lang.String arg0, java.lang.String a
 }
 
 public virtual bool getAllowUserInteraction(){
-	bool __return_val = getAllowUserInteraction_mid17.CallBoolean(this);
-	return __return_val;
+	return getAllowUserInteraction_mid17.CallBoolean(this);
 }
 
 public virtual java.lang.String getContentEncoding(){
-	java.lang.String __return_val = (java.lang.String) new java.lang.String(getContentEncoding_mid18.CallObject(this));
-	return __return_val;
+	return new java.lang.String(getContentEncoding_mid18.CallObject(this));
 }
 
 public static bool getDefaultAllowUserInteraction(){
-	bool __return_val = getDefaultAllowUserInteraction_mid19.CallBoolean((JObject) null);
-	return __return_val;
+	return getDefaultAllowUserInteraction_mid19.CallBoolean(null);
 }
 
 public static java.lang.String getDefaultRequestProperty(java.lang.String arg0){
-	java.lang.String __return_val = (java.lang.String) new java.lang.String(getDefaultRequestProperty_mid20.CallObject((JObject) null, arg0));
-	return __return_val;
+	return new java.lang.String(getDefaultRequestProperty_mid20.CallObject(null, arg0));
 }
 
 public virtual bool getDefaultUseCaches(){
-	bool __return_val = getDefaultUseCaches_mid21.CallBoolean(this);
-	return __return_val;
+	return getDefaultUseCaches_mid21.CallBoolean(this);
 }
 
 public virtual bool getDoInput(){
-	bool __return_val = getDoInput_mid22.CallBoolean(this);
-	return __return_val;
+	return getDoInput_mid22.CallBoolean(this);
 }
 
 public virtual bool getDoOutput(){
-	bool __return_val = getDoOutput_mid23.CallBoolean(this);
-	return __return_val;
+	return getDoOutput_mid23.CallBoolean(this);
 }
 
 public virtual long getExpiration(){
-	long __return_val = getExpiration_mid24.CallLong(this);
-	return __return_val;
+	return getExpiration_mid24.CallLong(this);
 }
 
 /// <summary>
 /// The second argument is the default returned by Java when the header is absent or unparsable.
 /// </summary>
 public virtual long getHeaderFieldDate(java.lang.String arg0, long arg1){
-	long __return_val = getHeaderFieldDate_mid25.CallLong(this, arg0, arg1);
-	return __return_val;
+	return getHeaderFieldDate_mid25.CallLong(this, arg0, arg1);
 }
 
 /// <summary>
 /// The second argument is the default returned by Java when the header is absent or unparsable.
 /// </summary>
 public virtual int getHeaderFieldInt(java.lang.String arg0, int arg1){
-	int __return_val = getHeaderFieldInt_mid26.CallInt(this, arg0, arg1);
-	return __return_val;
+	return getHeaderFieldInt_mid26.CallInt(this, arg0, arg1);
 }
 
 public virtual java.util.Map getHeaderFields(){
 	// Both header and request maps come back as the generic MapJNIImpl proxy over the Java Map.
-	java.util.Map __return_val = (java.util.Map) new java.util.MapJNIImpl(getHeaderFields_mid27.CallObject(this));
-	return __return_val;
+	return new java.util.MapJNIImpl(getHeaderFields_mid27.CallObject(this));
 }
 
 public virtual long getIfModifiedSince(){
-	long __return_val = getIfModifiedSince_mid28.CallLong(this);
-	return __return_val;
+	return getIfModifiedSince_mid28.CallLong(this);
 }
 
 public virtual long getLastModified(){
-	long __return_val = getLastModified_mid29.CallLong(this);
-	return __return_val;
+	return getLastModified_mid29.CallLong(this);
 }
 
 public virtual java.io.OutputStream getOutputStream(){
-	java.io.OutputStream __return_val = (java.io.OutputStream) new java.io.OutputStreamJNIImpl(getOutputStream_mid30.CallObject(this));
-	return __return_val;
+	return new java.io.OutputStreamJNIImpl(getOutputStream_mid30.CallObject(this));
 }
 
 public virtual java.util.Map getRequestProperties(){
-	java.util.Map __return_val = (java.util.Map) new java.util.MapJNIImpl(getRequestProperties_mid31.CallObject(this));
-	return __return_val;
+	return new java.util.MapJNIImpl(getRequestProperties_mid31.CallObject(this));
 }
 
 public virtual java.lang.String getRequestProperty(java.lang.String arg0){
-	java.lang.String __return_val = (java.lang.String) new java.lang.String(getRequestProperty_mid32.CallObject(this, arg0));
-	return __return_val;
+	return new java.lang.String(getRequestProperty_mid32.CallObject(this, arg0));
 }
 
 public virtual bool getUseCaches(){
-	bool __return_val = getUseCaches_mid33.CallBoolean(this);
-	return __return_val;
+	return getUseCaches_mid33.CallBoolean(this);
 }
 
 public virtual void setAllowUserInteraction(bool arg0){
@@ -322,15 +291,15 @@ public virtual void setAllowUserInteraction(bool arg0){
 /// Static call with a null target; Java allows this factory to be set only once per JVM.
 /// </summary>
 public static void setContentHandlerFactory(java.net.ContentHandlerFactory arg0){
-	setContentHandlerFactory_mid35.CallVoid((JObject) null, arg0);
+	setContentHandlerFactory_mid35.CallVoid(null, arg0);
 }
 
 public static void setDefaultAllowUserInteraction(bool arg0){
-	setDefaultAllowUserInteraction_mid36.CallVoid((JObject) null, arg0);
+	setDefaultAllowUserInteraction_mid36.CallVoid(null, arg0);
 }
 
 public static void setDefaultRequestProperty(java.lang.String arg0, java.lang.String arg1){
-	setDefaultRequestProperty_mid37.CallVoid((JObject) null, arg0, arg1);
+	setDefaultRequestProperty_mid37.CallVoid(null, arg0, arg1);
 }
 
 public virtual void setDefaultUseCaches(bool arg0){
@@ -346,7 +315,7 @@ public virtual void setDoOutput(bool arg0){
 }
 
 public static void setFileNameMap(java.net.FileNameMap arg0){
-	setFileNameMap_mid41.CallVoid((JObject) null, arg0);
+	setFileNameMap_mid41.CallVoid(null, arg0);
 }
 
 public virtual void setIfModifiedSince(long arg0){
@@ -358,8 +327,7 @@ public virtual void setUseCaches(bool arg0){
 }
 
 public override java.lang.String toString(){
-	java.lang.String __return_val = (java.lang.String) new java.lang.String(toString_mid44.CallObject(this));
-	return __return_val;
+	return new java.lang.String(toString_mid44.CallObject(this));
 }
 }
 /// <summary>

@@ -23,8 +23,7 @@ public URLStreamHandlerFactoryJNIImpl(JObject other) : base(other) {}
 
 public URLStreamHandler createURLStreamHandler(java.lang.String arg0){
 	// The result is always wrapped as URLStreamHandlerJNIImpl, whatever its Java subclass.
-	URLStreamHandler __return_val = (URLStreamHandler) new java.net.URLStreamHandlerJNIImpl(createURLStreamHandler_mid0.CallObject(this, arg0));
-	return __return_val;
+	return new java.net.URLStreamHandlerJNIImpl(createURLStreamHandler_mid0.CallObject(this, arg0));
 }
 }
 

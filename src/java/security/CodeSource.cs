@@ -47,14 +47,12 @@ public java.security.cert.Certificate[] getCertificates(){
 }
 
 public virtual bool implies(java.security.CodeSource arg0){
-	bool __return_val = implies_mid1.CallBoolean(this, arg0);
-	return __return_val;
+	return implies_mid1.CallBoolean(this, arg0);
 }
 
 public java.net.URL getLocation(){
 	// The location is always wrapped in a new URL proxy.
-	java.net.URL __return_val = (java.net.URL) new java.net.URL(getLocation_mid2.CallObject(this));
-	return __return_val;
+	return new java.net.URL(getLocation_mid2.CallObject(this));
 }
 
 /// <summary>
@@ -62,18 +60,15 @@ public java.net.URL getLocation(){
 /// equal through these methods.
 /// </summary>
 public override int hashCode(){
-	int __return_val = hashCode_mid3.CallInt(this);
-	return __return_val;
+	return hashCode_mid3.CallInt(this);
 }
 
 public override bool equals(java.lang.Object arg0){
-	bool __return_val = equals_mid4.CallBoolean(this, arg0);
-	return __return_val;
+	return equals_mid4.CallBoolean(this, arg0);
 }
 
 public override java.lang.String toString(){
-	java.lang.String __return_val = (java.lang.String) new java.lang.String(toString_mid5.CallObject(this));
-	return __return_val;
+	return new java.lang.String(toString_mid5.CallObject(this));
 }
 }
 /// <summary>
@@ -123,8 +118,7 @@ static KeyJNIImpl(){
 public KeyJNIImpl(JObject other) : base(other) {}
 
 public java.lang.String getAlgorithm(){
-	java.lang.String __return_val = (java.lang.String) new java.lang.String(getAlgorithm_mid0.CallObject(this));
-	return __return_val;
+	return new java.lang.String(getAlgorithm_mid0.CallObject(this));
 }
 
 public byte[] getEncoded(){
@@ -135,8 +129,7 @@ public byte[] getEncoded(){
 }
 
 public java.lang.String getFormat(){
-	java.lang.String __return_val = (java.lang.String) new java.lang.String(getFormat_mid2.CallObject(this));
-	return __return_val;
+	return new java.lang.String(getFormat_mid2.CallObject(this));
 }
 }
 }

@@ -58,44 +58,37 @@ namespace java.util {
         public static JClass JClass { get{ return clazz; } }
 
         public int hashCode() {            
-            int __return_val = hashCode_mid0.CallInt(this);
-            return __return_val;
+            return hashCode_mid0.CallInt(this);
         }
 
         public Object put(Object arg0, Object arg1) {           
             // Java returns null when the key had no previous mapping; the result is still wrapped
             // in a new Object, so callers get a wrapper rather than a .NET null.
-            Object __return_val = new Object(put_mid1.CallObject(this, arg0, arg1));
-            return __return_val;
+            return new Object(put_mid1.CallObject(this, arg0, arg1));
         }
 
         public bool equals(Object arg0) {           
-            bool __return_val = equals_mid2.CallBoolean(this, arg0);
-            return __return_val;
+            return equals_mid2.CallBoolean(this, arg0);
         }
 
         public Object get(Object arg0) {            
             // A missing key and a key mapped to null both come back from Java as null and cannot
             // be told apart here; use containsKey to distinguish them.
-            Object __return_val = new Object(get_mid3.CallObject(this, arg0));
-            return __return_val;
+            return new Object(get_mid3.CallObject(this, arg0));
         }
 
         public int size() {            
-            int __return_val = size_mid4.CallInt(this);
-            return __return_val;
+            return size_mid4.CallInt(this);
         }
 
         public Collection values() {            
             // The returned collection is a view backed by the Java map, so changes through either
             // side are visible in the other.
-            Collection __return_val = new CollectionJNIImpl(values_mid5.CallObject(this));
-            return __return_val;
+            return new CollectionJNIImpl(values_mid5.CallObject(this));
         }
 
         public Object remove(Object arg0) {           
-            Object __return_val = new Object(remove_mid6.CallObject(this, arg0));
-            return __return_val;
+            return new Object(remove_mid6.CallObject(this, arg0));
         }
 
         public void clear() {            
@@ -103,30 +96,25 @@ namespace java.util {
         }
 
         public bool containsKey(Object arg0) {            
-            bool __return_val = containsKey_mid8.CallBoolean(this, arg0);
-            return __return_val;
+            return containsKey_mid8.CallBoolean(this, arg0);
         }
 
         public bool containsValue(Object arg0) {            
-            bool __return_val = containsValue_mid9.CallBoolean(this, arg0);
-            return __return_val;
+            return containsValue_mid9.CallBoolean(this, arg0);
         }
 
         public Set entrySet() {            
             // Each element of this set is a Java Map.Entry, but it is handed back as a plain Set
             // wrapper with no entry-specific typing.
-            Set __return_val = new SetJNIImpl(entrySet_mid10.CallObject(this));
-            return __return_val;
+            return new SetJNIImpl(entrySet_mid10.CallObject(this));
         }
 
         public bool isEmpty() {            
-            bool __return_val = isEmpty_mid11.CallBoolean(this);
-            return __return_val;
+            return isEmpty_mid11.CallBoolean(this);
         }
 
         public Set keySet() {            
-            Set __return_val = new SetJNIImpl(keySet_mid12.CallObject(this));
-            return __return_val;
+            return new SetJNIImpl(keySet_mid12.CallObject(this));
         }
 
         /// <summary>

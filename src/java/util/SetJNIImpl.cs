@@ -58,36 +58,30 @@ namespace java.util {
         public static JClass JClass { get{ return clazz; } }
 
         public int hashCode() {            
-            int __return_val = hashCode_mid0.CallInt(this);
-            return __return_val;
+            return hashCode_mid0.CallInt(this);
         }
 
         public bool equals(Object arg0) {           
-            bool __return_val = equals_mid1.CallBoolean(this, arg0);
-            return __return_val;
+            return equals_mid1.CallBoolean(this, arg0);
         }
 
         /// <summary>
         /// Returns false when the element was already present, as a set keeps no duplicates.
         /// </summary>
         public bool add(Object arg0) {           
-            bool __return_val = add_mid2.CallBoolean(this, arg0);
-            return __return_val;
+            return add_mid2.CallBoolean(this, arg0);
         }
 
         public bool addAll(Collection arg0) {           
-            bool __return_val = addAll_mid3.CallBoolean(this, arg0);
-            return __return_val;
+            return addAll_mid3.CallBoolean(this, arg0);
         }
 
         public bool contains(Object arg0) {           
-            bool __return_val = contains_mid4.CallBoolean(this, arg0);
-            return __return_val;
+            return contains_mid4.CallBoolean(this, arg0);
         }
 
         public int size() {            
-            int __return_val = size_mid5.CallInt(this);
-            return __return_val;
+            return size_mid5.CallInt(this);
         }
 
         /// <summary>
@@ -97,8 +91,7 @@ namespace java.util {
         public Object[] toArray() {
             JObject __returned_object = toArray_mid6.CallObject(this);
             JObjectArray __returned_array = new JObjectArray(__returned_object);
-            Object[] __return_val = (Object[])__returned_array.Elements;
-            return __return_val;
+            return (Object[])__returned_array.Elements;
         }
 
         /// <summary>
@@ -109,13 +102,11 @@ namespace java.util {
         public Object[] toArray(Object[] arg0) {
             JObject __returned_object = toArray_mid7.CallObject(this, new object[] { arg0 });
             JObjectArray __returned_array = new JObjectArray(__returned_object);
-            Object[] __return_val = (Object[])__returned_array.Elements;
-            return __return_val;
+            return (Object[])__returned_array.Elements;
         }
 
         public bool remove(Object arg0) {           
-            bool __return_val = remove_mid8.CallBoolean(this, arg0);
-            return __return_val;
+            return remove_mid8.CallBoolean(this, arg0);
         }
 
         public void clear() {            
@@ -123,26 +114,22 @@ namespace java.util {
         }
 
         public bool isEmpty() {            
-            bool __return_val = isEmpty_mid10.CallBoolean(this);
-            return __return_val;
+            return isEmpty_mid10.CallBoolean(this);
         }
 
         /// <summary>
         /// Iteration order and behaviour on concurrent modification follow the Java set's iterator.
         /// </summary>
         public Iterator iterator() {            
-            Iterator __return_val = new IteratorJNIImpl(iterator_mid11.CallObject(this));
-            return __return_val;
+            return new IteratorJNIImpl(iterator_mid11.CallObject(this));
         }
 
         public bool containsAll(Collection arg0) {           
-            bool __return_val = containsAll_mid12.CallBoolean(this, arg0);
-            return __return_val;
+            return containsAll_mid12.CallBoolean(this, arg0);
         }
 
         public bool removeAll(Collection arg0) {           
-            bool __return_val = removeAll_mid13.CallBoolean(this, arg0);
-            return __return_val;
+            return removeAll_mid13.CallBoolean(this, arg0);
         }
 
         /// <summary>
@@ -150,8 +137,7 @@ namespace java.util {
         /// was removed.
         /// </summary>
         public bool retainAll(Collection arg0) {           
-            bool __return_val = retainAll_mid14.CallBoolean(this, arg0);
-            return __return_val;
+            return retainAll_mid14.CallBoolean(this, arg0);
         }
     }
 }

@@ -88,25 +88,21 @@ namespace javax.naming {
         public static JClass JClass { get{ return clazz; } }
 
         public NamingEnumeration list(Name arg0) {           
-            NamingEnumeration __return_val = new NamingEnumerationJNIImpl(list_mid0.CallObject(this, arg0));
-            return __return_val;
+            return new NamingEnumerationJNIImpl(list_mid0.CallObject(this, arg0));
         }
 
         public NamingEnumeration list(String arg0) {           
-            NamingEnumeration __return_val = new NamingEnumerationJNIImpl(list_mid1.CallObject(this, arg0));
-            return __return_val;
+            return new NamingEnumerationJNIImpl(list_mid1.CallObject(this, arg0));
         }
 
         public Object lookup(Name arg0) {           
             // The bound object is wrapped as a plain Object regardless of its Java type; callers
             // needing a specific wrapper must construct it from this reference.
-            Object __return_val = new Object(lookup_mid2.CallObject(this, arg0));
-            return __return_val;
+            return new Object(lookup_mid2.CallObject(this, arg0));
         }
 
         public Object lookup(String arg0) {           
-            Object __return_val = new Object(lookup_mid3.CallObject(this, arg0));
-            return __return_val;
+            return new Object(lookup_mid3.CallObject(this, arg0));
         }
 
         /// <summary>
@@ -156,32 +152,27 @@ namespace javax.naming {
         public Object addToEnvironment(String arg0, Object arg1) {           
             // Returns the previous value of the environment property, or a wrapper around null if
             // it was unset.
-            Object __return_val = new Object(addToEnvironment_mid13.CallObject(this, arg0, arg1));
-            return __return_val;
+            return new Object(addToEnvironment_mid13.CallObject(this, arg0, arg1));
         }
 
         public String composeName(String arg0, String arg1) {           
             // The string result is wrapped as a new String built from the returned Java object
             // reference.
-            String __return_val = new String(composeName_mid14.CallObject(this, arg0, arg1));
-            return __return_val;
+            return new String(composeName_mid14.CallObject(this, arg0, arg1));
         }
 
         public Name composeName(Name arg0, Name arg1) {           
-            Name __return_val = new NameJNIImpl(composeName_mid15.CallObject(this, arg0, arg1));
-            return __return_val;
+            return new NameJNIImpl(composeName_mid15.CallObject(this, arg0, arg1));
         }
 
         public Context createSubcontext(Name arg0) {           
             // The new subcontext is returned as another ContextJNIImpl, so the same forwarding
             // applies to it.
-            Context __return_val = new ContextJNIImpl(createSubcontext_mid16.CallObject(this, arg0));
-            return __return_val;
+            return new ContextJNIImpl(createSubcontext_mid16.CallObject(this, arg0));
         }
 
         public Context createSubcontext(String arg0) {           
-            Context __return_val = new ContextJNIImpl(createSubcontext_mid17.CallObject(this, arg0));
-            return __return_val;
+            return new ContextJNIImpl(createSubcontext_mid17.CallObject(this, arg0));
         }
 
         public void destroySubcontext(Name arg0) {           
@@ -195,52 +186,43 @@ namespace javax.naming {
         public Hashtable getEnvironment() {            
             // The returned environment is wrapped directly as a Hashtable, not through an
             // interface wrapper like the other results.
-            Hashtable __return_val = new Hashtable(getEnvironment_mid20.CallObject(this));
-            return __return_val;
+            return new Hashtable(getEnvironment_mid20.CallObject(this));
         }
 
         public String getNameInNamespace() {            
-            String __return_val = new String(getNameInNamespace_mid21.CallObject(this));
-            return __return_val;
+            return new String(getNameInNamespace_mid21.CallObject(this));
         }
 
         public NameParser getNameParser(Name arg0) {           
-            NameParser __return_val = new NameParserJNIImpl(getNameParser_mid22.CallObject(this, arg0));
-            return __return_val;
+            return new NameParserJNIImpl(getNameParser_mid22.CallObject(this, arg0));
         }
 
         public NameParser getNameParser(String arg0) {           
-            NameParser __return_val = new NameParserJNIImpl(getNameParser_mid23.CallObject(this, arg0));
-            return __return_val;
+            return new NameParserJNIImpl(getNameParser_mid23.CallObject(this, arg0));
         }
 
         public NamingEnumeration listBindings(String arg0) {           
-            NamingEnumeration __return_val = new NamingEnumerationJNIImpl(listBindings_mid24.CallObject(this, arg0));
-            return __return_val;
+            return new NamingEnumerationJNIImpl(listBindings_mid24.CallObject(this, arg0));
         }
 
         public NamingEnumeration listBindings(Name arg0) {           
-            NamingEnumeration __return_val = new NamingEnumerationJNIImpl(listBindings_mid25.CallObject(this, arg0));
-            return __return_val;
+            return new NamingEnumerationJNIImpl(listBindings_mid25.CallObject(this, arg0));
         }
 
         public Object lookupLink(Name arg0) {           
             // Unlike lookup, lookupLink does not follow a link at the terminal atomic name, so the
             // link object itself can be returned.
-            Object __return_val = new Object(lookupLink_mid26.CallObject(this, arg0));
-            return __return_val;
+            return new Object(lookupLink_mid26.CallObject(this, arg0));
         }
 
         public Object lookupLink(String arg0) {           
-            Object __return_val = new Object(lookupLink_mid27.CallObject(this, arg0));
-            return __return_val;
+            return new Object(lookupLink_mid27.CallObject(this, arg0));
         }
 
         public Object removeFromEnvironment(String arg0) {           
             // Returns the removed property value, or a wrapper around null if the property was not
             // present.
-            Object __return_val = new Object(removeFromEnvironment_mid28.CallObject(this, arg0));
-            return __return_val;
+            return new Object(removeFromEnvironment_mid28.CallObject(this, arg0));
         }
     }
 }
