@@ -62,8 +62,7 @@ public abstract class InputStream : java.lang.Object
 
     public virtual int available()
     {
-        int __ret = available_mid2.CallInt(this);
-        return __ret;
+        return available_mid2.CallInt(this);
     }
 
     public virtual void close()
@@ -73,26 +72,22 @@ public abstract class InputStream : java.lang.Object
 
     public virtual int read(byte[] arg0)
     {
-        int __ret = read_mid5.CallInt(this, arg0);
-        return __ret;
+        return read_mid5.CallInt(this, arg0);
     }
 
     public virtual int read(byte[] arg0, int arg1, int arg2)
     {
-        int __ret = read_mid6.CallInt(this, arg0, arg1, arg2);
-        return __ret;
+        return read_mid6.CallInt(this, arg0, arg1, arg2);
     }
 
     public virtual long skip(long arg0)
     {
-        long __ret = skip_mid7.CallLong(this, arg0);
-        return __ret;
+        return skip_mid7.CallLong(this, arg0);
     }
 
     public virtual bool markSupported()
     {
-        bool __ret = markSupported_mid8.CallBoolean(this);
-        return __ret;
+        return markSupported_mid8.CallBoolean(this);
     }
 }
 
@@ -111,8 +106,7 @@ public sealed class InputStreamJNIImpl : InputStream
 
     public override int read()
     {
-        int __ret = read_mid4.CallInt(this);
-        return __ret;
+        return read_mid4.CallInt(this);
     }
 }
 }

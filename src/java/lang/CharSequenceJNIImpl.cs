@@ -32,20 +32,17 @@ public sealed class CharSequenceJNIImpl : Object, CharSequence
 
     public new String toString()
     {
-        String __ret = new String(toString_mid0.CallObject(this));
-        return __ret;
+        return new String(toString_mid0.CallObject(this));
     }
 
     public char charAt(int arg0)
     {
-        char __ret = charAt_mid1.CallChar(this, arg0);
-        return __ret;
+        return charAt_mid1.CallChar(this, arg0);
     }
 
     public int length()
     {
-        int __ret = length_mid2.CallInt(this);
-        return __ret;
+        return length_mid2.CallInt(this);
     }
 
     /// <summary>
@@ -54,8 +51,7 @@ public sealed class CharSequenceJNIImpl : Object, CharSequence
     /// </summary>
     public CharSequence subSequence(int arg0, int arg1)
     {
-        CharSequenceJNIImpl __ret = new CharSequenceJNIImpl(subSequence_mid3.CallObject(this, arg0, arg1));
-        return __ret;
+        return new CharSequenceJNIImpl(subSequence_mid3.CallObject(this, arg0, arg1));
     }
 }
 }

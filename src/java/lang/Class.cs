@@ -64,47 +64,40 @@ public sealed class Class : Object, java.io.Serializable
 
     public bool isInstance(Object arg0)
     {
-        bool __ret = isInstance_mid0.CallBoolean(this, arg0);
-        return __ret;
+        return isInstance_mid0.CallBoolean(this, arg0);
     }
 
     public int getModifiers()
     {
-        int __ret = getModifiers_mid1.CallInt(this);
-        return __ret;
+        return getModifiers_mid1.CallInt(this);
     }
 
     public static Class forName(String arg0)
     {
         // Static Java methods are called with a null target.
-        Class __ret = new Class(forName_mid2.CallObject(null, arg0));
-        return __ret;
+        return new Class(forName_mid2.CallObject(null, arg0));
     }
 
     public static Class forName(String arg0, bool arg1, ClassLoader arg2)
     {
-        Class __ret = new Class(forName_mid3.CallObject(null, arg0, arg1, arg2));
-        return __ret;
+        return new Class(forName_mid3.CallObject(null, arg0, arg1, arg2));
     }
 
     public String getName()
     {
-        String __ret = new String(getName_mid4.CallObject(this));
-        return __ret;
+        return new String(getName_mid4.CallObject(this));
     }
 
     public bool desiredAssertionStatus()
     {
-        bool __ret = desiredAssertionStatus_mid5.CallBoolean(this);
-        return __ret;
+        return desiredAssertionStatus_mid5.CallBoolean(this);
     }
 
     public ClassLoader getClassLoader()
     {
         // The loader is wrapped in the concrete impl because ClassLoader is not constructed
         // directly here.
-        ClassLoaderJNIImpl __ret = new ClassLoaderJNIImpl(getClassLoader_mid6.CallObject(this));
-        return __ret;
+        return new ClassLoaderJNIImpl(getClassLoader_mid6.CallObject(this));
     }
 
     /// <summary>
@@ -124,15 +117,13 @@ public sealed class Class : Object, java.io.Serializable
 
     public Class getComponentType()
     {
-        Class __ret = new Class(getComponentType_mid8.CallObject(this));
-        return __ret;
+        return new Class(getComponentType_mid8.CallObject(this));
     }
 
     public java.lang.reflect.Constructor getConstructor(Class[] arg0)
     {
         // The Class[] is wrapped in an explicit object[] so it reaches Java as one array argument.
-        java.lang.reflect.Constructor __ret = new java.lang.reflect.Constructor(getConstructor_mid9.CallObject(this, new object[] { arg0 }));
-        return __ret;
+        return new java.lang.reflect.Constructor(getConstructor_mid9.CallObject(this, new object[] { arg0 }));
     }
 
     public java.lang.reflect.Constructor[] getConstructors()
@@ -153,8 +144,7 @@ public sealed class Class : Object, java.io.Serializable
 
     public java.lang.reflect.Constructor getDeclaredConstructor(Class[] arg0)
     {
-        java.lang.reflect.Constructor __ret = new java.lang.reflect.Constructor(getDeclaredConstructor_mid12.CallObject(this, new object[] { arg0 }));
-        return __ret;
+        return new java.lang.reflect.Constructor(getDeclaredConstructor_mid12.CallObject(this, new object[] { arg0 }));
     }
 
     public java.lang.reflect.Constructor[] getDeclaredConstructors()
@@ -167,8 +157,7 @@ public sealed class Class : Object, java.io.Serializable
 
     public java.lang.reflect.Field getDeclaredField(String arg0)
     {
-        java.lang.reflect.Field __ret = new java.lang.reflect.Field(getDeclaredField_mid14.CallObject(this, arg0));
-        return __ret;
+        return new java.lang.reflect.Field(getDeclaredField_mid14.CallObject(this, arg0));
     }
 
     public java.lang.reflect.Field[] getDeclaredFields()
@@ -182,8 +171,7 @@ public sealed class Class : Object, java.io.Serializable
     public java.lang.reflect.Method getDeclaredMethod(String arg0, Class[] arg1)
     {
         // Here the Class[] is passed as one argument after the name, as in getConstructor.
-        java.lang.reflect.Method __ret = new java.lang.reflect.Method(getDeclaredMethod_mid16.CallObject(this, arg0, arg1));
-        return __ret;
+        return new java.lang.reflect.Method(getDeclaredMethod_mid16.CallObject(this, arg0, arg1));
     }
 
     public java.lang.reflect.Method[] getDeclaredMethods()
@@ -196,14 +184,12 @@ public sealed class Class : Object, java.io.Serializable
 
     public Class getDeclaringClass()
     {
-        Class __ret = new Class(getDeclaringClass_mid18.CallObject(this));
-        return __ret;
+        return new Class(getDeclaringClass_mid18.CallObject(this));
     }
 
     public java.lang.reflect.Field getField(String arg0)
     {
-        java.lang.reflect.Field __ret = new java.lang.reflect.Field(getField_mid19.CallObject(this, arg0));
-        return __ret;
+        return new java.lang.reflect.Field(getField_mid19.CallObject(this, arg0));
     }
 
     public java.lang.reflect.Field[] getFields()
@@ -224,8 +210,7 @@ public sealed class Class : Object, java.io.Serializable
 
     public java.lang.reflect.Method getMethod(String arg0, Class[] arg1)
     {
-        java.lang.reflect.Method __ret = new java.lang.reflect.Method(getMethod_mid22.CallObject(this, arg0, arg1));
-        return __ret;
+        return new java.lang.reflect.Method(getMethod_mid22.CallObject(this, arg0, arg1));
     }
 
     public java.lang.reflect.Method[] getMethods()
@@ -238,27 +223,23 @@ public sealed class Class : Object, java.io.Serializable
 
     public Package getPackage()
     {
-        Package __ret = new Package(getPackage_mid24.CallObject(this));
-        return __ret;
+        return new Package(getPackage_mid24.CallObject(this));
     }
 
     public java.security.ProtectionDomain getProtectionDomain()
     {
-        java.security.ProtectionDomain __ret = new java.security.ProtectionDomain(getProtectionDomain_mid25.CallObject(this));
-        return __ret;
+        return new java.security.ProtectionDomain(getProtectionDomain_mid25.CallObject(this));
     }
 
     public java.net.URL getResource(String arg0)
     {
-        java.net.URL __ret = new java.net.URL(getResource_mid26.CallObject(this, arg0));
-        return __ret;
+        return new java.net.URL(getResource_mid26.CallObject(this, arg0));
     }
 
     public java.io.InputStream getResourceAsStream(String arg0)
     {
         // InputStream is abstract, so the result is wrapped in its concrete JNI impl.
-        java.io.InputStreamJNIImpl __ret = new java.io.InputStreamJNIImpl(getResourceAsStream_mid27.CallObject(this, arg0));
-        return __ret;
+        return new java.io.InputStreamJNIImpl(getResourceAsStream_mid27.CallObject(this, arg0));
     }
 
     public Object[] getSigners()
@@ -271,46 +252,39 @@ public sealed class Class : Object, java.io.Serializable
 
     public Class getSuperclass()
     {
-        Class __ret = new Class(getSuperclass_mid29.CallObject(this));
-        return __ret;
+        return new Class(getSuperclass_mid29.CallObject(this));
     }
 
     public bool isArray()
     {
-        bool __ret = isArray_mid30.CallBoolean(this);
-        return __ret;
+        return isArray_mid30.CallBoolean(this);
     }
 
     public bool isAssignableFrom(Class arg0)
     {
-        bool __ret = isAssignableFrom_mid31.CallBoolean(this, arg0);
-        return __ret;
+        return isAssignableFrom_mid31.CallBoolean(this, arg0);
     }
 
     public bool isInterface()
     {
-        bool __ret = isInterface_mid32.CallBoolean(this);
-        return __ret;
+        return isInterface_mid32.CallBoolean(this);
     }
 
     public bool isPrimitive()
     {
-        bool __ret = isPrimitive_mid33.CallBoolean(this);
-        return __ret;
+        return isPrimitive_mid33.CallBoolean(this);
     }
 
     public Object newInstance()
     {
         // The new instance is wrapped as a plain Object; callers who need a typed wrapper must
         // rewrap the reference.
-        Object __ret = new Object(newInstance_mid34.CallObject(this));
-        return __ret;
+        return new Object(newInstance_mid34.CallObject(this));
     }
 
     public override String toString()
     {
-        String __ret = new String(toString_mid35.CallObject(this));
-        return __ret;
+        return new String(toString_mid35.CallObject(this));
     }
 }
 }

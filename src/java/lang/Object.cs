@@ -41,15 +41,13 @@ public class Object : JObject
 
     public virtual int hashCode()
     {
-        int __ret = hashCode_mid0.CallInt(this);
-        return __ret;
+        return hashCode_mid0.CallInt(this);
     }
 
     public Class getClass()
     {
         // Always wraps the result in a new Class, so two calls give two distinct .NET wrappers.
-        Class __ret = new Class(getClass_mid1.CallObject(this));
-        return __ret;
+        return new Class(getClass_mid1.CallObject(this));
     }
 
     /// <summary>
@@ -73,8 +71,7 @@ public class Object : JObject
 
     public virtual bool equals(Object arg0)
     {
-        bool __ret = equals_mid5.CallBoolean(this, arg0);
-        return __ret;
+        return equals_mid5.CallBoolean(this, arg0);
     }
 
     public void notify()
@@ -89,8 +86,7 @@ public class Object : JObject
 
     public virtual String toString()
     {
-        String __ret = new String(toString_mid8.CallObject(this));
-        return __ret;
+        return new String(toString_mid8.CallObject(this));
     }
 }
 }

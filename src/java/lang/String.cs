@@ -296,36 +296,30 @@ namespace java.lang {
     }
     
     public int compareTo(String arg0) {
-      int __ret = compareTo_mid0.CallInt(this, arg0);
-      return __ret;
+      return compareTo_mid0.CallInt(this, arg0);
     }
 
     public int compareTo(Object arg0) {
-      int __ret = compareTo_mid1.CallInt(this, arg0);
-      return __ret;
+      return compareTo_mid1.CallInt(this, arg0);
     }
 
     public char charAt(int arg0) {
-      char __ret = charAt_mid2.CallChar(this, arg0);
-      return __ret;
+      return charAt_mid2.CallChar(this, arg0);
     }
 
     public int compareToIgnoreCase(String arg0) {
-      int __ret = compareToIgnoreCase_mid3.CallInt(this, arg0);
-      return __ret;
+      return compareToIgnoreCase_mid3.CallInt(this, arg0);
     }
 
     public String concat(String arg0) {
       // Each call that returns a string wraps the returned reference in a new .NET object. Two
       // wrappers of the same Java string are therefore separate .NET objects, so compare them with
       // equals(), not with reference equality.
-      String __ret = new String(concat_mid4.CallObject(this, arg0));
-      return __ret;
+      return new String(concat_mid4.CallObject(this, arg0));
     }
 
     public bool contentEquals(StringBuffer arg0) {
-      bool __ret = contentEquals_mid5.CallBoolean(this, arg0);
-      return __ret;
+      return contentEquals_mid5.CallBoolean(this, arg0);
     }
 
     /// <summary>
@@ -333,23 +327,19 @@ namespace java.lang {
     /// buf[3], buf[4].
     /// </summary>
     public static String copyValueOf(char[] arg0, int arg1, int arg2) {
-      String __ret = new String(copyValueOf_mid6.CallObject(null, arg0, arg1, arg2));
-      return __ret;
+      return new String(copyValueOf_mid6.CallObject(null, arg0, arg1, arg2));
     }
 
     public static String copyValueOf(char[] arg0) {
-      String __ret = new String(copyValueOf_mid7.CallObject(null, arg0));
-      return __ret;
+      return new String(copyValueOf_mid7.CallObject(null, arg0));
     }
 
     public bool endsWith(String arg0) {
-      bool __ret = endsWith_mid8.CallBoolean(this, arg0);
-      return __ret;
+      return endsWith_mid8.CallBoolean(this, arg0);
     }
 
     public bool equalsIgnoreCase(String arg0) {
-      bool __ret = equalsIgnoreCase_mid9.CallBoolean(this, arg0);
-      return __ret;
+      return equalsIgnoreCase_mid9.CallBoolean(this, arg0);
     }
 
     /// <summary>
@@ -362,13 +352,11 @@ namespace java.lang {
     public byte[] getBytes() {
       // Bytes come back as a Java array and are read out through JByteArray.Elements. The cast to
       // byte[] depends on that property giving a byte array for this array type.
-      byte[] __ret = (byte[])new JByteArray(getBytes_mid11.CallObject(this)).Elements;
-      return __ret;
+      return (byte[])new JByteArray(getBytes_mid11.CallObject(this)).Elements;
     }
 
     public byte[] getBytes(String arg0) {
-      byte[] __ret = (byte[])new JByteArray(getBytes_mid12.CallObject(this, arg0)).Elements;
-      return __ret;
+      return (byte[])new JByteArray(getBytes_mid12.CallObject(this, arg0)).Elements;
     }
 
     /// <summary>
@@ -386,64 +374,53 @@ namespace java.lang {
     /// start index. For example, indexOf('a', 3) searches from index 3 on.
     /// </summary>
     public int indexOf(int arg0, int arg1) {
-      int __ret = indexOf_mid14.CallInt(this, arg0, arg1);
-      return __ret;
+      return indexOf_mid14.CallInt(this, arg0, arg1);
     }
 
     public int indexOf(String arg0) {
-      int __ret = indexOf_mid15.CallInt(this, arg0);
-      return __ret;
+      return indexOf_mid15.CallInt(this, arg0);
     }
 
     public int indexOf(String arg0, int arg1) {
-      int __ret = indexOf_mid16.CallInt(this, arg0, arg1);
-      return __ret;
+      return indexOf_mid16.CallInt(this, arg0, arg1);
     }
 
     public int indexOf(int arg0) {
-      int __ret = indexOf_mid17.CallInt(this, arg0);
-      return __ret;
+      return indexOf_mid17.CallInt(this, arg0);
     }
 
     public String intern() {
-      String __ret = new String(intern_mid18.CallObject(this));
-      return __ret;
+      return new String(intern_mid18.CallObject(this));
     }
 
     public int lastIndexOf(int arg0) {
-      int __ret = lastIndexOf_mid19.CallInt(this, arg0);
-      return __ret;
+      return lastIndexOf_mid19.CallInt(this, arg0);
     }
 
     public int lastIndexOf(String arg0, int arg1) {
-      int __ret = lastIndexOf_mid20.CallInt(this, arg0, arg1);
-      return __ret;
+      return lastIndexOf_mid20.CallInt(this, arg0, arg1);
     }
 
     /// <summary>
     /// The int character comes first, then the index where the backward search begins.
     /// </summary>
     public int lastIndexOf(int arg0, int arg1) {
-      int __ret = lastIndexOf_mid21.CallInt(this, arg0, arg1);
-      return __ret;
+      return lastIndexOf_mid21.CallInt(this, arg0, arg1);
     }
 
     public int lastIndexOf(String arg0) {
-      int __ret = lastIndexOf_mid22.CallInt(this, arg0);
-      return __ret;
+      return lastIndexOf_mid22.CallInt(this, arg0);
     }
 
     public int length() {
-      int __ret = length_mid23.CallInt(this);
-      return __ret;
+      return length_mid23.CallInt(this);
     }
 
     /// <summary>
     /// arg0 is a Java regular expression and must match the whole string, not just part of it.
     /// </summary>
     public bool matches(String arg0) {
-      bool __ret = matches_mid24.CallBoolean(this, arg0);
-      return __ret;
+      return matches_mid24.CallBoolean(this, arg0);
     }
 
     /// <summary>
@@ -451,18 +428,15 @@ namespace java.lang {
     /// the other string, its offset, and the length of the region.
     /// </summary>
     public bool regionMatches(bool arg0, int arg1, String arg2, int arg3, int arg4) {
-      bool __ret = regionMatches_mid25.CallBoolean(this, arg0, arg1, arg2, arg3, arg4);
-      return __ret;
+      return regionMatches_mid25.CallBoolean(this, arg0, arg1, arg2, arg3, arg4);
     }
 
     public bool regionMatches(int arg0, String arg1, int arg2, int arg3) {
-      bool __ret = regionMatches_mid26.CallBoolean(this, arg0, arg1, arg2, arg3);
-      return __ret;
+      return regionMatches_mid26.CallBoolean(this, arg0, arg1, arg2, arg3);
     }
 
     public String replace(char arg0, char arg1) {
-      String __ret = new String(replace_mid27.CallObject(this, arg0, arg1));
-      return __ret;
+      return new String(replace_mid27.CallObject(this, arg0, arg1));
     }
 
     /// <summary>
@@ -470,20 +444,17 @@ namespace java.lang {
     /// meaning in the replacement text.
     /// </summary>
     public String replaceAll(String arg0, String arg1) {
-      String __ret = new String(replaceAll_mid28.CallObject(this, arg0, arg1));
-      return __ret;
+      return new String(replaceAll_mid28.CallObject(this, arg0, arg1));
     }
 
     public String replaceFirst(String arg0, String arg1) {
-      String __ret = new String(replaceFirst_mid29.CallObject(this, arg0, arg1));
-      return __ret;
+      return new String(replaceFirst_mid29.CallObject(this, arg0, arg1));
     }
 
     public String[] split(String arg0) {
       // The Java String[] is read out as an object array and cast to String[]. This only works if
       // JObjectArray.Elements produces String wrappers for a String array.
-      String[] __ret = (String[])new JObjectArray(split_mid30.CallObject(this, arg0)).Elements;
-      return __ret;
+      return (String[])new JObjectArray(split_mid30.CallObject(this, arg0)).Elements;
     }
 
     /// <summary>
@@ -491,121 +462,99 @@ namespace java.lang {
     /// escaped.
     /// </summary>
     public String[] split(String arg0, int arg1) {
-      String[] __ret = (String[])new JObjectArray(split_mid31.CallObject(this, arg0, arg1)).Elements;
-      return __ret;
+      return (String[])new JObjectArray(split_mid31.CallObject(this, arg0, arg1)).Elements;
     }
 
     public bool startsWith(String arg0, int arg1) {
-      bool __ret = startsWith_mid32.CallBoolean(this, arg0, arg1);
-      return __ret;
+      return startsWith_mid32.CallBoolean(this, arg0, arg1);
     }
 
     public bool startsWith(String arg0) {
-      bool __ret = startsWith_mid33.CallBoolean(this, arg0);
-      return __ret;
+      return startsWith_mid33.CallBoolean(this, arg0);
     }
 
     public CharSequence subSequence(int arg0, int arg1) {
       // The Java method returns a CharSequence, which is wrapped in CharSequenceJNIImpl rather
       // than String, even though the object is a Java string.
-      CharSequence __ret = new CharSequenceJNIImpl(subSequence_mid34.CallObject(this, arg0, arg1));
-      return __ret;
+      return new CharSequenceJNIImpl(subSequence_mid34.CallObject(this, arg0, arg1));
     }
 
     public String substring(int arg0, int arg1) {
-      String __ret = new String(substring_mid35.CallObject(this, arg0, arg1));
-      return __ret;
+      return new String(substring_mid35.CallObject(this, arg0, arg1));
     }
 
     public String substring(int arg0) {
-      String __ret = new String(substring_mid36.CallObject(this, arg0));
-      return __ret;
+      return new String(substring_mid36.CallObject(this, arg0));
     }
 
     public char[] toCharArray() {
-      char[] __ret = (char[])new JCharArray(toCharArray_mid37.CallObject(this)).Elements;
-      return __ret;
+      return (char[])new JCharArray(toCharArray_mid37.CallObject(this)).Elements;
     }
 
     public String toLowerCase() {
-      String __ret = new String(toLowerCase_mid38.CallObject(this));
-      return __ret;
+      return new String(toLowerCase_mid38.CallObject(this));
     }
 
     public String toLowerCase(java.util.Locale arg0) {
-      String __ret = new String(toLowerCase_mid39.CallObject(this, arg0));
-      return __ret;
+      return new String(toLowerCase_mid39.CallObject(this, arg0));
     }
 
     public String toUpperCase(java.util.Locale arg0) {
-      String __ret = new String(toUpperCase_mid40.CallObject(this, arg0));
-      return __ret;
+      return new String(toUpperCase_mid40.CallObject(this, arg0));
     }
 
     public String toUpperCase() {
-      String __ret = new String(toUpperCase_mid41.CallObject(this));
-      return __ret;
+      return new String(toUpperCase_mid41.CallObject(this));
     }
 
     public String trim() {
-      String __ret = new String(trim_mid42.CallObject(this));
-      return __ret;
+      return new String(trim_mid42.CallObject(this));
     }
 
     public static String valueOf(char[] arg0) {
-      String __ret = new String(valueOf_mid43.CallObject(null, arg0));
-      return __ret;
+      return new String(valueOf_mid43.CallObject(null, arg0));
     }
 
     public static String valueOf(char arg0) {
-      String __ret = new String(valueOf_mid44.CallObject(null, arg0));
-      return __ret;
+      return new String(valueOf_mid44.CallObject(null, arg0));
     }
 
     public static String valueOf(int arg0) {
-      String __ret = new String(valueOf_mid45.CallObject(null, arg0));
-      return __ret;
+      return new String(valueOf_mid45.CallObject(null, arg0));
     }
 
     public static String valueOf(float arg0) {
-      String __ret = new String(valueOf_mid46.CallObject(null, arg0));
-      return __ret;
+      return new String(valueOf_mid46.CallObject(null, arg0));
     }
 
     /// <summary>
     /// Offset and count again, not start and end.
     /// </summary>
     public static String valueOf(char[] arg0, int arg1, int arg2) {
-      String __ret = new String(valueOf_mid47.CallObject(null, arg0, arg1, arg2));
-      return __ret;
+      return new String(valueOf_mid47.CallObject(null, arg0, arg1, arg2));
     }
     
     public static String valueOf(long arg0) {
-      String __ret = new String(valueOf_mid48.CallObject(null, arg0));
-      return __ret;
+      return new String(valueOf_mid48.CallObject(null, arg0));
     }
 
     public static String valueOf(double arg0) {
-      String __ret = new String(valueOf_mid49.CallObject(null, arg0));
-      return __ret;
+      return new String(valueOf_mid49.CallObject(null, arg0));
     }
 
     public static String valueOf(bool arg0) {
-      String __ret = new String(valueOf_mid50.CallObject(null, arg0));
-      return __ret;
+      return new String(valueOf_mid50.CallObject(null, arg0));
     }
 
     public static String valueOf(Object arg0) {
-      String __ret = new String(valueOf_mid51.CallObject(null, arg0));
-      return __ret;
+      return new String(valueOf_mid51.CallObject(null, arg0));
     }
 
     /// <summary>
     /// Forwarded to Java, so the result is Java's string hash, not .NET's string.GetHashCode.
     /// </summary>
     public override int hashCode() {
-      int __ret = hashCode_mid52.CallInt(this);
-      return __ret;
+      return hashCode_mid52.CallInt(this);
     }
 
     /// <summary>
@@ -613,8 +562,7 @@ namespace java.lang {
     /// with the same characters, not a .NET string.
     /// </summary>
     public override bool equals(Object arg0) {
-      bool __ret = equals_mid53.CallBoolean(this, arg0);
-      return __ret;
+      return equals_mid53.CallBoolean(this, arg0);
     }
 
     /// <summary>
@@ -622,8 +570,7 @@ namespace java.lang {
     /// new .NET object.
     /// </summary>
     public override String toString() {
-      String __ret = new String(toString_mid54.CallObject(this));
-      return __ret;
+      return new String(toString_mid54.CallObject(this));
     }
   }
 }
