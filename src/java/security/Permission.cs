@@ -78,8 +78,7 @@ namespace java.security
 		
 		public String getName()
 		{			
-			String result = new String(getName_mid0.CallObject(this));
-			return result;
+			return new String(getName_mid0.CallObject(this));
 		}
 		
 		public abstract String getActions();
@@ -90,8 +89,7 @@ namespace java.security
 		{
 			// The Java side may return a subclass of PermissionCollection, so the result is
 			// wrapped in the concrete wrapper that forwards every call.
-			PermissionCollectionJNIImpl result = new PermissionCollectionJNIImpl(newPermissionCollection_mid3.CallObject(this));
-			return result;
+			return new PermissionCollectionJNIImpl(newPermissionCollection_mid3.CallObject(this));
 		}
 		
 		public virtual void checkGuard(Object arg0)
@@ -107,8 +105,7 @@ namespace java.security
 		
 		public override String toString()
 		{			
-			String result = new String(toString_mid7.CallObject(this));
-			return result;
+			return new String(toString_mid7.CallObject(this));
 		}
 	}
 
@@ -145,26 +142,22 @@ namespace java.security
 	
 		public override String getActions()
 		{			
-			String result = new String(getActions_mid1.CallObject(this));
-			return result;
+			return new String(getActions_mid1.CallObject(this));
 		}
 	
 		public override bool implies(Permission arg0)
 		{			
-			bool result = implies_mid2.CallBoolean(this, arg0);
-			return result;
+			return implies_mid2.CallBoolean(this, arg0);
 		}
 	
 		public override int hashCode()
 		{			
-			int result = hashCode_mid5.CallInt(this);
-			return result;
+			return hashCode_mid5.CallInt(this);
 		}
 	
 		public override bool equals(Object arg0)
 		{			
-			bool result = equals_mid6.CallBoolean(this, arg0);
-			return result;
+			return equals_mid6.CallBoolean(this, arg0);
 		}		
 	}
 }

@@ -76,14 +76,12 @@ namespace java.security
 		
 		public virtual bool isReadOnly()
 		{			
-			bool result = isReadOnly_mid4.CallBoolean(this);
-			return result;
+			return isReadOnly_mid4.CallBoolean(this);
 		}
 		
 		public override String toString()
 		{			
-			String result = new String(toString_mid5.CallObject(this));
-			return result;
+			return new String(toString_mid5.CallObject(this));
 		}
 	} 
 
@@ -121,14 +119,12 @@ namespace java.security
 		{			
 			// The Java Enumeration is wrapped in a forwarding wrapper, so iterating it reads the
 			// live Java collection.
-			java.util.Enumeration result = new java.util.EnumerationJNIImpl(elements_mid1.CallObject(this));
-			return result;
+			return new java.util.EnumerationJNIImpl(elements_mid1.CallObject(this));
 		}
 	
 		public override bool implies(Permission arg0)
 		{			
-			bool result = implies_mid2.CallBoolean(this, arg0);
-			return result;
+			return implies_mid2.CallBoolean(this, arg0);
 		}		
 	}
 }

@@ -61,26 +61,22 @@ namespace java.security
 		
 		public int hashCode()
 		{			
-			int result = hashCode_mid0.CallInt(this);
-			return result;
+			return hashCode_mid0.CallInt(this);
 		}
 		
 		public bool equals(Object arg0)
 		{			
-			bool result = equals_mid1.CallBoolean(this, arg0);
-			return result;
+			return equals_mid1.CallBoolean(this, arg0);
 		}
 		
 		public String getName()
 		{			
-			String result = new String(getName_mid2.CallObject(this));
-			return result;
+			return new String(getName_mid2.CallObject(this));
 		}
 		
 		public String toString()
 		{			
-			String result = new String(toString_mid3.CallObject(this));
-			return result;
+			return new String(toString_mid3.CallObject(this));
 		}
 	} 
 }

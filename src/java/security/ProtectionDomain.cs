@@ -105,21 +105,18 @@ namespace java.security
 		{			
 			// The class loader comes back as an abstract type, so it is wrapped in the concrete
 			// forwarding implementation.
-			ClassLoader result = new ClassLoaderJNIImpl(getClassLoader_mid0.CallObject(this));
-			return result;
+			return new ClassLoaderJNIImpl(getClassLoader_mid0.CallObject(this));
 		}
 		
 		public CodeSource getCodeSource()
 		{			
-			CodeSource result = new CodeSource(getCodeSource_mid1.CallObject(this));
-			return result;
+			return new CodeSource(getCodeSource_mid1.CallObject(this));
 		}
 		
 		public PermissionCollection getPermissions()
 		{			
 			// Returns a wrapper around the permissions the Java domain holds, not a .NET copy.
-			PermissionCollection result = new PermissionCollectionJNIImpl(getPermissions_mid2.CallObject(this));
-			return result;
+			return new PermissionCollectionJNIImpl(getPermissions_mid2.CallObject(this));
 		}
 		
 		/// <summary>
@@ -139,14 +136,12 @@ namespace java.security
 		{			
 			// Forwards to the Java check, which covers the domain's own permissions and whatever
 			// else the Java policy adds.
-			bool result = implies_mid4.CallBoolean(this, arg0);
-			return result;
+			return implies_mid4.CallBoolean(this, arg0);
 		}
 		
 		public override String toString()
 		{			
-			String result = new String(toString_mid5.CallObject(this));
-			return result;
+			return new String(toString_mid5.CallObject(this));
 		}
 	}
 }

@@ -57,8 +57,7 @@ namespace java.security
 		
 		public String getAlgorithm()
 		{			
-			String result = new String(getAlgorithm_mid0.CallObject(this));
-			return result;
+			return new String(getAlgorithm_mid0.CallObject(this));
 		}
 		
 		public byte[] getEncoded()
@@ -74,8 +73,7 @@ namespace java.security
 		
 		public String getFormat()
 		{			
-			String result = new String(getFormat_mid2.CallObject(this));
-			return result;
+			return new String(getFormat_mid2.CallObject(this));
 		}
 	}
 }

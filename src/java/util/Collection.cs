@@ -91,38 +91,32 @@ namespace java.util
 
 		public int hashCode()
 		{
-			int result = hashCode_mid0.CallInt(this);
-			return result;
+			return hashCode_mid0.CallInt(this);
 		}
 
 		public bool equals(Object arg0)
 		{
-			bool result = equals_mid1.CallBoolean(this, arg0);
-			return result;
+			return equals_mid1.CallBoolean(this, arg0);
 		}
 
 		public bool add(Object arg0)
 		{
-			bool result = add_mid2.CallBoolean(this, arg0);
-			return result;
+			return add_mid2.CallBoolean(this, arg0);
 		}
 
 		public bool addAll(Collection arg0)
 		{
-			bool result = addAll_mid3.CallBoolean(this, arg0);
-			return result;
+			return addAll_mid3.CallBoolean(this, arg0);
 		}
 
 		public bool contains(Object arg0)
 		{
-			bool result = contains_mid4.CallBoolean(this, arg0);
-			return result;
+			return contains_mid4.CallBoolean(this, arg0);
 		}
 
 		public int size()
 		{
-			int result = size_mid5.CallInt(this);
-			return result;
+			return size_mid5.CallInt(this);
 		}
 
 		public Object[] toArray()
@@ -149,8 +143,7 @@ namespace java.util
 
 		public bool remove(Object arg0)
 		{
-			bool result = remove_mid8.CallBoolean(this, arg0);
-			return result;
+			return remove_mid8.CallBoolean(this, arg0);
 		}
 
 		public void clear()
@@ -160,34 +153,29 @@ namespace java.util
 
 		public bool isEmpty()
 		{
-			bool result = isEmpty_mid10.CallBoolean(this);
-			return result;
+			return isEmpty_mid10.CallBoolean(this);
 		}
 
 		public Iterator iterator()
 		{
 			// The iterator is a live wrapper, so changing the collection while iterating follows
 			// Java's rules for concurrent modification.
-			Iterator result = new IteratorJNIImpl(iterator_mid11.CallObject(this));
-			return result;
+			return new IteratorJNIImpl(iterator_mid11.CallObject(this));
 		}
 
 		public bool containsAll(Collection arg0)
 		{
-			bool result = containsAll_mid12.CallBoolean(this, arg0);
-			return result;
+			return containsAll_mid12.CallBoolean(this, arg0);
 		}
 
 		public bool removeAll(Collection arg0)
 		{
-			bool result = removeAll_mid13.CallBoolean(this, arg0);
-			return result;
+			return removeAll_mid13.CallBoolean(this, arg0);
 		}
 
 		public bool retainAll(Collection arg0)
 		{
-			bool result = retainAll_mid14.CallBoolean(this, arg0);
-			return result;
+			return retainAll_mid14.CallBoolean(this, arg0);
 		}
 	}
 }

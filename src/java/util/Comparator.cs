@@ -47,8 +47,7 @@ namespace java.util
 		
 		public bool equals(Object arg0)
 		{			
-			bool result = equals_mid0.CallBoolean(this, arg0);
-			return result;
+			return equals_mid0.CallBoolean(this, arg0);
 		}
 		
 		/// <summary>
@@ -57,8 +56,7 @@ namespace java.util
 		/// </summary>
 		public int compare(Object arg0, Object arg1)
 		{			
-			int result = compare_mid1.CallInt(this, arg0, arg1);
-			return result;
+			return compare_mid1.CallInt(this, arg0, arg1);
 		}		
 	} 
 }

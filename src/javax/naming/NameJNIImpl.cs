@@ -16,69 +16,57 @@ public NameJNIImpl(JObject other) : base(other) {}
 /// </summary>
 static JMethod compareTo_mid0 = clazz.GetMethod("compareTo", "(Ljava/lang/Object;)I");
 public int compareTo(java.lang.Object arg0){
-int result = compareTo_mid0.CallInt(this, arg0);
-return result;
+return compareTo_mid0.CallInt(this, arg0);
 }
 static JMethod clone_mid1 = clazz.GetMethod("clone", "()Ljava/lang/Object;");
 public new java.lang.Object clone(){
 // The returned reference is wrapped as a plain java.lang.Object, so callers must rewrap it to use
 // it as a Name.
-java.lang.Object result = new java.lang.Object(clone_mid1.CallObject(this));
-return result;
+return new java.lang.Object(clone_mid1.CallObject(this));
 }
 static JMethod endsWith_mid2 = clazz.GetMethod("endsWith", "(Ljavax/naming/Name;)Z");
 public bool endsWith(Name arg0){
-bool result = endsWith_mid2.CallBoolean(this, arg0);
-return result;
+return endsWith_mid2.CallBoolean(this, arg0);
 }
 static JMethod startsWith_mid3 = clazz.GetMethod("startsWith", "(Ljavax/naming/Name;)Z");
 public bool startsWith(Name arg0){
-bool result = startsWith_mid3.CallBoolean(this, arg0);
-return result;
+return startsWith_mid3.CallBoolean(this, arg0);
 }
 static JMethod add_mid4 = clazz.GetMethod("add", "(ILjava/lang/String;)Ljavax/naming/Name;");
 public Name add(int arg0, java.lang.String arg1){
 // Java's add returns the name itself, so the result is a fresh wrapper over the same Java object
 // rather than a copy.
-Name result = new NameJNIImpl(add_mid4.CallObject(this, arg0, arg1));
-return result;
+return new NameJNIImpl(add_mid4.CallObject(this, arg0, arg1));
 }
 static JMethod add_mid5 = clazz.GetMethod("add", "(Ljava/lang/String;)Ljavax/naming/Name;");
 public Name add(java.lang.String arg0){
-Name result = new NameJNIImpl(add_mid5.CallObject(this, arg0));
-return result;
+return new NameJNIImpl(add_mid5.CallObject(this, arg0));
 }
 static JMethod addAll_mid6 = clazz.GetMethod("addAll", "(Ljavax/naming/Name;)Ljavax/naming/Name;");
 public Name addAll(Name arg0){
-Name result = new NameJNIImpl(addAll_mid6.CallObject(this, arg0));
-return result;
+return new NameJNIImpl(addAll_mid6.CallObject(this, arg0));
 }
 static JMethod addAll_mid7 = clazz.GetMethod("addAll", "(ILjavax/naming/Name;)Ljavax/naming/Name;");
 public Name addAll(int arg0, Name arg1){
-Name result = new NameJNIImpl(addAll_mid7.CallObject(this, arg0, arg1));
-return result;
+return new NameJNIImpl(addAll_mid7.CallObject(this, arg0, arg1));
 }
 static JMethod get_mid8 = clazz.GetMethod("get", "(I)Ljava/lang/String;");
 public java.lang.String get(int arg0){
 // Each call builds a new .NET wrapper around the returned Java reference, even when the same
 // component is read twice.
-java.lang.String result = new java.lang.String(get_mid8.CallObject(this, arg0));
-return result;
+return new java.lang.String(get_mid8.CallObject(this, arg0));
 }
 static JMethod size_mid9 = clazz.GetMethod("size", "()I");
 public int size(){
-int result = size_mid9.CallInt(this);
-return result;
+return size_mid9.CallInt(this);
 }
 static JMethod remove_mid10 = clazz.GetMethod("remove", "(I)Ljava/lang/Object;");
 public java.lang.Object remove(int arg0){
-java.lang.Object result = new java.lang.Object(remove_mid10.CallObject(this, arg0));
-return result;
+return new java.lang.Object(remove_mid10.CallObject(this, arg0));
 }
 static JMethod isEmpty_mid11 = clazz.GetMethod("isEmpty", "()Z");
 public bool isEmpty(){
-bool result = isEmpty_mid11.CallBoolean(this);
-return result;
+return isEmpty_mid11.CallBoolean(this);
 }
 /// <summary>
 /// getPrefix and getSuffix split at the same index: for a four-part name, getPrefix(1) holds part 0
@@ -86,19 +74,16 @@ return result;
 /// </summary>
 static JMethod getPrefix_mid12 = clazz.GetMethod("getPrefix", "(I)Ljavax/naming/Name;");
 public Name getPrefix(int arg0){
-Name result = new NameJNIImpl(getPrefix_mid12.CallObject(this, arg0));
-return result;
+return new NameJNIImpl(getPrefix_mid12.CallObject(this, arg0));
 }
 static JMethod getAll_mid13 = clazz.GetMethod("getAll", "()Ljava/util/Enumeration;");
 public java.util.Enumeration getAll(){
 // The enumeration is wrapped by the generic java.util wrapper, not a naming-specific one.
-java.util.Enumeration result = new java.util.EnumerationJNIImpl(getAll_mid13.CallObject(this));
-return result;
+return new java.util.EnumerationJNIImpl(getAll_mid13.CallObject(this));
 }
 static JMethod getSuffix_mid14 = clazz.GetMethod("getSuffix", "(I)Ljavax/naming/Name;");
 public Name getSuffix(int arg0){
-Name result = new NameJNIImpl(getSuffix_mid14.CallObject(this, arg0));
-return result;
+return new NameJNIImpl(getSuffix_mid14.CallObject(this, arg0));
 }
 }//class NameJNIImpl
 }//namespace javax.naming

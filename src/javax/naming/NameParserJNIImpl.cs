@@ -14,8 +14,7 @@ static JMethod parse_mid0 = clazz.GetMethod("parse", "(Ljava/lang/String;)Ljavax
 public Name parse(java.lang.String arg0){
 // Every parsed result is exposed through NameJNIImpl regardless of the concrete Java class
 // returned.
-Name result = new NameJNIImpl(parse_mid0.CallObject(this, arg0));
-return result;
+return new NameJNIImpl(parse_mid0.CallObject(this, arg0));
 }
 }//class NameParserJNIImpl
 }//namespace javax.naming

@@ -13,8 +13,7 @@ public NamingEnumerationJNIImpl(JObject other) : base(other) {}
 static JMethod next_mid0 = clazz.GetMethod("next", "()Ljava/lang/Object;");
 public java.lang.Object next(){
 // Elements come back untyped; callers rewrap them into the expected wrapper.
-java.lang.Object result = new java.lang.Object(next_mid0.CallObject(this));
-return result;
+return new java.lang.Object(next_mid0.CallObject(this));
 }
 static JMethod close_mid1 = clazz.GetMethod("close", "()V");
 /// <summary>
@@ -26,18 +25,15 @@ close_mid1.CallVoid(this);
 }
 static JMethod hasMore_mid2 = clazz.GetMethod("hasMore", "()Z");
 public bool hasMore(){
-bool result = hasMore_mid2.CallBoolean(this);
-return result;
+return hasMore_mid2.CallBoolean(this);
 }
 static JMethod hasMoreElements_mid3 = clazz.GetMethod("hasMoreElements", "()Z");
 public bool hasMoreElements(){
-bool result = hasMoreElements_mid3.CallBoolean(this);
-return result;
+return hasMoreElements_mid3.CallBoolean(this);
 }
 static JMethod nextElement_mid4 = clazz.GetMethod("nextElement", "()Ljava/lang/Object;");
 public java.lang.Object nextElement(){
-java.lang.Object result = new java.lang.Object(nextElement_mid4.CallObject(this));
-return result;
+return new java.lang.Object(nextElement_mid4.CallObject(this));
 }
 }//class NamingEnumerationJNIImpl
 }//namespace javax.naming

@@ -91,8 +91,7 @@ namespace java.security.cert
 		
 		public String getType()
 		{			
-			String result = new String(getType_mid0.CallObject(this));
-			return result;
+			return new String(getType_mid0.CallObject(this));
 		}
 		
 		/// <summary>
@@ -109,14 +108,12 @@ namespace java.security.cert
 		
 		public override int hashCode()
 		{			
-			int result = hashCode_mid5.CallInt(this);
-			return result;
+			return hashCode_mid5.CallInt(this);
 		}
 		
 		public override bool equals(Object arg0)
 		{			
-			bool result = equals_mid6.CallBoolean(this, arg0);
-			return result;
+			return equals_mid6.CallBoolean(this, arg0);
 		}
 		
 		/// <summary>
@@ -182,14 +179,12 @@ namespace java.security.cert
 		{			
 			// Wraps the returned key in PublicKeyJNIImpl, so it can be passed straight back to
 			// verify.
-			java.security.PublicKey result = new java.security.PublicKeyJNIImpl(getPublicKey_mid4.CallObject(this));
-			return result;
+			return new java.security.PublicKeyJNIImpl(getPublicKey_mid4.CallObject(this));
 		}
 	
 		public override String toString()
 		{			
-			String result = new String(toString_mid7.CallObject(this));
-			return result;
+			return new String(toString_mid7.CallObject(this));
 		}		
 	}
 }
