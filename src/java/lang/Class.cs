@@ -106,13 +106,9 @@ public sealed class Class : Object, java.io.Serializable
     /// </summary>
     public Class[] getClasses()
     {
-        JObject __obj = getClasses_mid7.CallObject(this);
-        JObjectArray __objarr = new JObjectArray(__obj);
-        var __ret = __objarr.Elements;
-        // Elements is reinterpreted as the typed array through an object cast; the cast throws
-        // InvalidCastException at run time if the elements array is not of the requested element
-        // type.
-        return (Class[])(__ret as object);
+        // The cast throws InvalidCastException at run time if the elements array is not of the
+        // requested element type.
+        return (Class[])new JObjectArray(getClasses_mid7.CallObject(this)).Elements;
     }
 
     public Class getComponentType()
@@ -128,18 +124,12 @@ public sealed class Class : Object, java.io.Serializable
 
     public java.lang.reflect.Constructor[] getConstructors()
     {
-        JObject __obj = getConstructors_mid10.CallObject(this);
-        JObjectArray __objarr = new JObjectArray(__obj);
-        var __ret = __objarr.Elements;
-        return (java.lang.reflect.Constructor[])(__ret as object);
+        return (java.lang.reflect.Constructor[])new JObjectArray(getConstructors_mid10.CallObject(this)).Elements;
     }
 
     public Class[] getDeclaredClasses()
     {
-        JObject __obj = getDeclaredClasses_mid11.CallObject(this);
-        JObjectArray __objarr = new JObjectArray(__obj);
-        var __ret = __objarr.Elements;
-        return (Class[])(__ret as object);
+        return (Class[])new JObjectArray(getDeclaredClasses_mid11.CallObject(this)).Elements;
     }
 
     public java.lang.reflect.Constructor getDeclaredConstructor(Class[] arg0)
@@ -149,10 +139,7 @@ public sealed class Class : Object, java.io.Serializable
 
     public java.lang.reflect.Constructor[] getDeclaredConstructors()
     {
-        JObject __obj = getDeclaredConstructors_mid13.CallObject(this);
-        JObjectArray __objarr = new JObjectArray(__obj);
-        var __ret = __objarr.Elements;
-        return (java.lang.reflect.Constructor[])(__ret as object);
+        return (java.lang.reflect.Constructor[])new JObjectArray(getDeclaredConstructors_mid13.CallObject(this)).Elements;
     }
 
     public java.lang.reflect.Field getDeclaredField(String arg0)
@@ -162,10 +149,7 @@ public sealed class Class : Object, java.io.Serializable
 
     public java.lang.reflect.Field[] getDeclaredFields()
     {
-        JObject __obj = getDeclaredFields_mid15.CallObject(this);
-        JObjectArray __objarr = new JObjectArray(__obj);
-        var __ret = __objarr.Elements;
-        return (java.lang.reflect.Field[])(__ret as object);
+        return (java.lang.reflect.Field[])new JObjectArray(getDeclaredFields_mid15.CallObject(this)).Elements;
     }
 
     public java.lang.reflect.Method getDeclaredMethod(String arg0, Class[] arg1)
@@ -176,10 +160,7 @@ public sealed class Class : Object, java.io.Serializable
 
     public java.lang.reflect.Method[] getDeclaredMethods()
     {
-        JObject __obj = getDeclaredMethods_mid17.CallObject(this);
-        JObjectArray __objarr = new JObjectArray(__obj);
-        var __ret = __objarr.Elements;
-        return (java.lang.reflect.Method[])(__ret as object);
+        return (java.lang.reflect.Method[])new JObjectArray(getDeclaredMethods_mid17.CallObject(this)).Elements;
     }
 
     public Class getDeclaringClass()
@@ -194,18 +175,12 @@ public sealed class Class : Object, java.io.Serializable
 
     public java.lang.reflect.Field[] getFields()
     {
-        JObject __obj = getFields_mid20.CallObject(this);
-        JObjectArray __objarr = new JObjectArray(__obj);
-        var __ret = __objarr.Elements;
-        return (java.lang.reflect.Field[])(__ret as object);
+        return (java.lang.reflect.Field[])new JObjectArray(getFields_mid20.CallObject(this)).Elements;
     }
 
     public Class[] getInterfaces()
     {
-        JObject __obj = getInterfaces_mid21.CallObject(this);
-        JObjectArray __objarr = new JObjectArray(__obj);
-        var __ret = __objarr.Elements;
-        return (Class[])(__ret as object);
+        return (Class[])new JObjectArray(getInterfaces_mid21.CallObject(this)).Elements;
     }
 
     public java.lang.reflect.Method getMethod(String arg0, Class[] arg1)
@@ -215,10 +190,7 @@ public sealed class Class : Object, java.io.Serializable
 
     public java.lang.reflect.Method[] getMethods()
     {
-        JObject __obj = getMethods_mid23.CallObject(this);
-        JObjectArray __objarr = new JObjectArray(__obj);
-        var __ret = __objarr.Elements;
-        return (java.lang.reflect.Method[])(__ret as object);
+        return (java.lang.reflect.Method[])new JObjectArray(getMethods_mid23.CallObject(this)).Elements;
     }
 
     public Package getPackage()
@@ -244,10 +216,7 @@ public sealed class Class : Object, java.io.Serializable
 
     public Object[] getSigners()
     {
-        JObject __obj = getSigners_mid28.CallObject(this);
-        JObjectArray __objarr = new JObjectArray(__obj);
-        var __ret = __objarr.Elements;
-        return (Object[])(__ret as object);
+        return (Object[])new JObjectArray(getSigners_mid28.CallObject(this)).Elements;
     }
 
     public Class getSuperclass()

@@ -71,9 +71,7 @@ namespace java.lang
 
             // The Package array is read through JObjectArray. The cast assumes that Elements holds
             // Package instances.
-            var array = getPackages_mid2.CallObject(null);
-            var jarray = new JObjectArray(array);
-            return (java.lang.Package[])jarray.Elements;
+            return (java.lang.Package[])new JObjectArray(getPackages_mid2.CallObject(null)).Elements;
         }
 
         private static readonly JMethod isSealed_mid3;

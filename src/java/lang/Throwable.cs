@@ -147,9 +147,7 @@ namespace java.lang
 
             // The Java array is converted to C# elements through JObjectArray. The cast assumes
             // that Elements holds StackTraceElement instances.
-            var array = getStackTrace_mid8.CallObject(this);
-            var jarray = new JObjectArray(array);
-            return (java.lang.StackTraceElement[])jarray.Elements;
+            return (java.lang.StackTraceElement[])new JObjectArray(getStackTrace_mid8.CallObject(this)).Elements;
         }
 
         private static readonly JMethod setStackTrace_mid9;

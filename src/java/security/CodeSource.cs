@@ -39,11 +39,9 @@ public CodeSource(JObject other) : base(other) {}
 
 public java.security.cert.Certificate[] getCertificates(){
 	// Converts the returned Java array into a managed array through JObjectArray.
-	JObject array = (JObject) getCertificates_mid0.CallObject(this);
-	JObjectArray jarray = new JObjectArray(array);
 	// The cast to CertificateJNIImpl[] relies on Elements holding that element type; another
 	// element type throws InvalidCastException.
-	return (java.security.cert.CertificateJNIImpl[]) ((JArray) jarray).Elements;
+	return (java.security.cert.CertificateJNIImpl[])new JObjectArray(getCertificates_mid0.CallObject(this)).Elements;
 }
 
 public virtual bool implies(java.security.CodeSource arg0){
@@ -123,9 +121,7 @@ public java.lang.String getAlgorithm(){
 
 public byte[] getEncoded(){
 	// The encoded bytes are copied out of the Java byte array through JByteArray.
-	JObject array = getEncoded_mid1.CallObject(this);
-	JByteArray jarray = new JByteArray(array);
-	return (byte[]) ((JArray) jarray).Elements;
+	return (byte[])new JByteArray(getEncoded_mid1.CallObject(this)).Elements;
 }
 
 public java.lang.String getFormat(){

@@ -2,7 +2,6 @@ namespace java.security
 {
 	using java.lang;
 	using cert;
-	using JArray = Caffeine.Jni.JArray;
 	using JByteArray = Caffeine.Jni.JByteArray;
 	using JClass = Caffeine.Jni.JClass;
 	using JConstructor = Caffeine.Jni.JConstructor;
@@ -125,11 +124,7 @@ namespace java.security
 		/// </summary>
 		public Principal[] getPrincipals()
 		{			
-			JObject jret_3 = getPrincipals_mid3.CallObject(this);
-			JObjectArray clone_3 = new JObjectArray(jret_3);
-			Principal[] _3;
-			_3 = (PrincipalJNIImpl[])((JArray)clone_3).Elements;
-			return _3;
+			return (PrincipalJNIImpl[])new JObjectArray(getPrincipals_mid3.CallObject(this)).Elements;
 		}
 		
 		public virtual bool implies(Permission arg0)

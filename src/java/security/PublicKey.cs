@@ -1,7 +1,6 @@
 namespace java.security
 {
 	using java.lang;
-	using JArray = Caffeine.Jni.JArray;
 	using JByteArray = Caffeine.Jni.JByteArray;
 	using JClass = Caffeine.Jni.JClass;
 	using JMethod = Caffeine.Jni.JMethod;
@@ -64,11 +63,7 @@ namespace java.security
 		{			
 			// The Java byte array is copied into a .NET byte[] through JByteArray, so changing the
 			// result does not change the key held in Java.
-			JObject jret_1 = getEncoded_mid1.CallObject(this);
-			JByteArray clone_1 = new JByteArray(jret_1);
-			byte[] _1;
-			_1 = (byte[])((JArray)clone_1).Elements;
-			return _1;
+			return (byte[])new JByteArray(getEncoded_mid1.CallObject(this)).Elements;
 		}
 		
 		public String getFormat()

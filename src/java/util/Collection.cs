@@ -1,7 +1,6 @@
 namespace java.util
 {
 	using java.lang;
-	using JArray = Caffeine.Jni.JArray;
 	using JClass = Caffeine.Jni.JClass;
 	using JMethod = Caffeine.Jni.JMethod;
 	using JObject = Caffeine.Jni.JObject;
@@ -123,22 +122,14 @@ namespace java.util
 		{
 			// The Java array is copied into a new .NET Object[]; later changes to the collection
 			// are not reflected in it.
-			JObject jret_6 = toArray_mid6.CallObject(this);
-			JObjectArray clone_6 = new JObjectArray(jret_6);
-			Object[] _6;
-			_6 = (Object[])((JArray)clone_6).Elements;
-			return _6;
+			return (Object[])new JObjectArray(toArray_mid6.CallObject(this)).Elements;
 		}
 
 		public Object[] toArray(Object[] arg0)
 		{
 			// The argument array is passed to Java as the typed target, and the array Java returns
 			// is the one that gets converted, which may be a different array.
-			JObject jret_7 = toArray_mid7.CallObject(this, new object[]{arg0});
-			JObjectArray clone_7 = new JObjectArray(jret_7);
-			Object[] _7;
-			_7 = (Object[])((JArray)clone_7).Elements;
-			return _7;
+			return (Object[])new JObjectArray(toArray_mid7.CallObject(this, new object[]{arg0})).Elements;
 		}
 
 		public bool remove(Object arg0)

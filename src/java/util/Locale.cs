@@ -67,9 +67,8 @@ namespace java.util {
     /// the cast only succeeds if those are Locale wrappers.
     /// </summary>
     public static global::java.util.Locale[] getAvailableLocales() {
-      var res_0 = new JObjectArray(getAvailableLocales_mid3.CallObject(null,
-          new object[] {}));
-      return (global::java.util.Locale[])(object)res_0.Elements;
+      return (global::java.util.Locale[])new JObjectArray(getAvailableLocales_mid3.CallObject(null,
+          new object[] {})).Elements;
     }
     private static readonly JMethod getCountry_mid4 = clazz.GetMethod(
         "getCountry", "()Ljava/lang/String;");
@@ -158,17 +157,15 @@ namespace java.util {
     /// The same rule as getAvailableLocales: the cast depends on what JObjectArray.Elements holds.
     /// </summary>
     public static java.lang.String[] getISOCountries() {
-      var res_0 = new JObjectArray(getISOCountries_mid15.CallObject(null,
-          new object[] {}));
-      return (java.lang.String[])(object)res_0.Elements;
+      return (java.lang.String[])new JObjectArray(getISOCountries_mid15.CallObject(null,
+          new object[] {})).Elements;
     }
     private static readonly JMethod getISOLanguages_mid16 =
         clazz.GetStaticMethod("getISOLanguages",
         "()[Ljava/lang/String;");
     public static java.lang.String[] getISOLanguages() {
-      var res_0 = new JObjectArray(getISOLanguages_mid16.CallObject(null,
-          new object[] {}));
-      return (java.lang.String[])(object)res_0.Elements;
+      return (java.lang.String[])new JObjectArray(getISOLanguages_mid16.CallObject(null,
+          new object[] {})).Elements;
     }
     private static readonly JMethod getVariant_mid17 = clazz.GetMethod(
         "getVariant", "()Ljava/lang/String;");

@@ -89,9 +89,7 @@ namespace java.util {
         /// result is a .NET array, so later changes to the set do not show in it.
         /// </summary>
         public Object[] toArray() {
-            JObject __returned_object = toArray_mid6.CallObject(this);
-            JObjectArray __returned_array = new JObjectArray(__returned_object);
-            return (Object[])__returned_array.Elements;
+            return (Object[])new JObjectArray(toArray_mid6.CallObject(this)).Elements;
         }
 
         /// <summary>
@@ -100,9 +98,7 @@ namespace java.util {
         /// no-argument overload.
         /// </summary>
         public Object[] toArray(Object[] arg0) {
-            JObject __returned_object = toArray_mid7.CallObject(this, new object[] { arg0 });
-            JObjectArray __returned_array = new JObjectArray(__returned_object);
-            return (Object[])__returned_array.Elements;
+            return (Object[])new JObjectArray(toArray_mid7.CallObject(this, new object[] { arg0 })).Elements;
         }
 
         public bool remove(Object arg0) {           

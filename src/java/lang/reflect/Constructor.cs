@@ -39,9 +39,7 @@ namespace java.lang.reflect
 
         public Class[] getParameterTypes()
         {
-            JObject jarr = getParameterTypes_mid3.CallObject(this);
-            JObjectArray arr = new JObjectArray(jarr);
-            return (Class[])arr.Elements;
+            return (Class[])new JObjectArray(getParameterTypes_mid3.CallObject(this)).Elements;
         }
 
         public Object newInstance(Object[] arg0)
@@ -51,9 +49,7 @@ namespace java.lang.reflect
 
         public Class[] getExceptionTypes()
         {
-            JObject jarr = getExceptionTypes_mid5.CallObject(this);
-            JObjectArray arr = new JObjectArray(jarr);
-            return (Class[])arr.Elements;
+            return (Class[])new JObjectArray(getExceptionTypes_mid5.CallObject(this)).Elements;
         }
 
         public override int hashCode()

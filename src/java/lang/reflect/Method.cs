@@ -54,8 +54,7 @@ namespace java.lang.reflect {
     /// JObjectArray.Elements producing Class elements.
     /// </summary>
     public Class[] getParameterTypes() {
-      JObject result = Method.getParameterTypes_mid4.CallObject(this);
-      return (Class[]) new JObjectArray(result).Elements; 
+      return (Class[]) new JObjectArray(Method.getParameterTypes_mid4.CallObject(this)).Elements; 
     }
     public Class getReturnType() {
       return new Class(Method.getReturnType_mid5.CallObject(this)); 
@@ -65,8 +64,7 @@ namespace java.lang.reflect {
     /// array.
     /// </summary>
     public Class[] getExceptionTypes() {
-      JObject result = Method.getExceptionTypes_mid6.CallObject(this);
-      return (Class[]) new JObjectArray(result).Elements; 
+      return (Class[]) new JObjectArray(Method.getExceptionTypes_mid6.CallObject(this)).Elements; 
     }
     public override int hashCode() {
       return Method.hashCode_mid7.CallInt(this); 

@@ -1,7 +1,6 @@
 namespace java.security.cert
 {
 	using java.lang;
-	using JArray = Caffeine.Jni.JArray;
 	using JByteArray = Caffeine.Jni.JByteArray;
 	using JClass = Caffeine.Jni.JClass;
 	using JConstructor = Caffeine.Jni.JConstructor;
@@ -168,11 +167,7 @@ namespace java.security.cert
 		{			
 			// Copies the encoded form into a new .NET byte[], so callers may change it without
 			// touching the certificate.
-			JObject jret_0 = getEncoded_mid3.CallObject(this);
-			JByteArray clone_0 = new JByteArray(jret_0);
-			byte[] _0;
-			_0 = (byte[])((JArray)clone_0).Elements;
-			return _0;
+			return (byte[])new JByteArray(getEncoded_mid3.CallObject(this)).Elements;
 		}
 	
 		public override java.security.PublicKey getPublicKey()
